@@ -1,0 +1,13 @@
+namespace FI
+{
+	/// <summary>
+	/// SubTotal 的摘要说明。
+	/// </summary>
+	public class SubTotal
+	{
+		public SubTotal()
+		{
+		}
+	}
+
+}
