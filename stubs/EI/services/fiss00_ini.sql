@@ -1,0 +1,32 @@
+-- fiss00_ini: the drop-down lists, chosen by ini_flag
+-- 3: manual slips of a company, account group and group (tabpage1 RG..., tabpage2 JW...)
+when :ini_flag = '3' then select three_ready_no from tfiss01
+ where company_code = :company_code
+   and (:account_group is null or account_group = :account_group)
+   and group_code = :group_code
+   and substr(three_ready_no, 1, 2) = decode(:tabpage, 'tabpage2', 'JW', 'RG')
+ order by three_ready_no;
+-- 6: the orders the settle user has settlement slips on, with their receive usage and its account title
+when :ini_flag = '6' then select distinct s.order_no, s.contract_no, s.order_type_code,
+       s.receive_usage_code, s.receive_usage_desc, s.receive_usage_detl_code, s.receive_usage_detl_desc,
+       u.account_title_code, u.account_title_cname
+  from tfiss01 s
+  left join tfisa0b u on u.company_code = s.company_code and u.account_group = s.account_group
+       and u.receive_usage_code = s.receive_usage_code and u.receive_usage_detl_code = s.receive_usage_detl_code
+       and u.dr_cr_flag = '1'
+ where s.settle_user_code = :settle_user_code
+   and s.order_no is not null
+   and (:company_code is null or s.company_code = :company_code)
+   and (:account_group is null or s.account_group = :account_group)
+   and (:group_code is null or s.group_code = :group_code)
+ order by s.order_no;
+-- 7: the product class (value set QM01) of a product kind's first character
+when :ini_flag = '7' then select code as prod_class_code, code_desc_1_content as prod_class_cname from tep0002
+ where code_class = 'QM01' and code = :prod_class_code;
+-- 9: product kinds: the value set (QM02) and the company's own product names
+when :ini_flag = '9' then select code as prod_code, code_desc_1_content as prod_cname from tep0002
+ where code_class = :code_class and substr(code, 1, 1) between '0' and '9'
+ union
+select distinct prod_code, prod_cname from tfiss09
+ where company_code = :company_code and account_group = :account_group and trim(substr(prod_code, 2, 1)) is not null
+ order by prod_code;

@@ -1,0 +1,6 @@
+create table if not exists tfiss09 (
+  company_code varchar(20),
+  account_group varchar(10),
+  prod_code varchar(20),
+  prod_cname varchar(100)
+);
