@@ -1,0 +1,147 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using EF;
+using EI;
+using MySqlConnector;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FI.Tests
+{
+	/// <summary>drives a screen as a user would: start it, fill it, press its keys, answer its dialogs</summary>
+	public static class TestKit
+	{
+		/// <summary>opens the screen as FI.exe CODE does and shows it</summary>
+		public static EFForm Start(string code, EIInfo values = null)
+		{
+			EFForm form = Program.Open(code, values);
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		/// <summary>runs SQL on the application database; values bind to @p0, @p1, ...</summary>
+		public static void Sql(string sql, params object[] values)
+		{
+			using (MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["fi"].ConnectionString))
+			{
+				con.Open();
+				using (MySqlCommand cmd = new MySqlCommand("set session sql_mode='ORACLE,EMPTY_STRING_IS_NULL'", con)) cmd.ExecuteNonQuery();
+				foreach (string one in sql.Split(new[] { ";\n" }, StringSplitOptions.RemoveEmptyEntries))
+					using (MySqlCommand cmd = new MySqlCommand(one, con))
+					{
+						for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+						cmd.ExecuteNonQuery();
+					}
+			}
+		}
+
+		/// <summary>the first value of a query</summary>
+		public static string Scalar(string sql, params object[] values)
+		{
+			using (MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["fi"].ConnectionString))
+			{
+				con.Open();
+				using (MySqlCommand cmd = new MySqlCommand(sql, con))
+				{
+					for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+					object v = cmd.ExecuteScalar();
+					return v == null || v is DBNull ? null : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+				}
+			}
+		}
+
+		/// <summary>a control of the form by name, at any depth</summary>
+		public static T Find<T>(Control parent, string name) where T : Control
+		{
+			Control[] found = parent.Controls.Find(name, true);
+			Assert.True(found.Length > 0, "no control " + name);
+			return (T)found[0];
+		}
+
+		/// <summary>clicks a button (bar keys "F2".."F12", "确认", "取消", or a form's own button)</summary>
+		public static void Press(Control form, string button)
+		{
+			Button b = Find<Button>(form, button);
+			Assert.True(b.Visible && b.Enabled, button + " is not available");
+			b.PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>presses Fn and, for a two-step key, confirms</summary>
+		public static void Key(EFForm form, string key)
+		{
+			Press(form, key);
+			if (Find<Button>(form, "确认").Visible) Press(form, "确认");
+		}
+
+		/// <summary>the bar waits for 确认/取消</summary>
+		public static bool Holding(EFForm form)
+		{
+			return Find<Button>(form, "确认").Visible;
+		}
+
+		/// <summary>opens a combo box's drop-down as a user would</summary>
+		public static void DropDown(ComboBox box)
+		{
+			box.DroppedDown = true;
+			Application.DoEvents();
+			Application.DoEvents();
+		}
+
+		/// <summary>runs act on the next modal window of type T (pick list, dialog, message box) once it is open</summary>
+		public static void WhenOpen<T>(Action<T> act) where T : Form
+		{
+			WhenOpen(f => f is T, f => act((T)f));
+		}
+
+		/// <summary>answers the next message box with the button whose text starts with answer</summary>
+		public static void WhenMessageBox(string answer, Action<string> text = null)
+		{
+			WhenOpen(f => f.GetType().Name.Contains("MessageBox"), f =>
+			{
+				if (text != null) text(string.Join("\n", Descendants(f).Select(c => c.Text)));
+				Button b = Descendants(f).OfType<Button>().FirstOrDefault(x => x.Text.StartsWith(answer));
+				if (b != null) b.PerformClick(); else f.Close();
+			});
+		}
+
+		/// <summary>chooses the row'th line (1-based) of the next pick list</summary>
+		public static void Pick(int row)
+		{
+			WhenOpen<PickListForm>(p =>
+			{
+				ListView list = Find<ListView>(p, "list");
+				list.Items[row - 1].Selected = true;
+				Press(p, "确定");
+			});
+		}
+
+		private static void WhenOpen(Func<Form, bool> match, Action<Form> act)
+		{
+			Timer timer = new Timer { Interval = 50 };
+			DateTime until = DateTime.Now.AddSeconds(20);
+			timer.Tick += delegate
+			{
+				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && match(x));
+				if (f == null && DateTime.Now < until) return;
+				timer.Stop();
+				timer.Dispose();
+				if (f != null) act(f);
+			};
+			timer.Start();
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
+		{
+			foreach (Control x in c.Controls)
+			{
+				yield return x;
+				foreach (Control y in Descendants(x)) yield return y;
+			}
+		}
+	}
+}
