@@ -1,0 +1,11 @@
+// Stands in for the Crystal Reports renderer: shared types the report classes name.
+namespace CrystalDecisions.Shared
+{
+	public class ExportOptions
+	{
+	}
+
+	public class RequestContext
+	{
+	}
+}
