@@ -83,6 +83,13 @@ namespace EF
 				if (Cols[name] != null) Subtotal(AggregateEnum.Sum, 0, -1, -1, Cols[name].Index, "合计");
 		}
 
+		/// <summary>the choice column is ticked by a click even when the grid is not editable</summary>
+		protected override void OnCellClick(int row, int col)
+		{
+			if (Cols[col].Name == Choice) this[row, col] = !true.Equals(this[row, col]);
+			else base.OnCellClick(row, col);
+		}
+
 		private void ClearChoice(int from)
 		{
 			if (Cols[Choice] == null) return;

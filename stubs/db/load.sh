@@ -12,5 +12,5 @@ create user if not exists 'fi'@'localhost' identified by 'fi';
 grant all on fi.* to 'fi'@'127.0.0.1';
 grant all on fi.* to 'fi'@'localhost';"
 for f in *.sql; do
-  [ -e "$f" ] && mysql --default-character-set=utf8mb4 fi < "$f"
+  if [ -e "$f" ]; then mysql --default-character-set=utf8mb4 fi < "$f"; fi
 done
