@@ -1,0 +1,16 @@
+-- 下拉初始化: one lookup per ini_flag
+-- 8 可操作机构: the organisations of a company and account group
+when :ini_flag = '8' then select distinct z.orga_code group_code, c.code_desc_1_content group_cname
+  from tsosoz3 z left join tep0002 c on c.code_class = 'SU18' and c.code = z.orga_code
+ where z.company_code = :company_code and z.account_group = :account_group
+ order by group_code;
+-- 9 产品品种: the product kinds of the code class and of the company's product names
+when :ini_flag = '9' then select code prod_code, code_desc_1_content prod_cname
+  from tep0002
+ where code_class = :code_class and substr(code, 1, 1) between '0' and '9'
+union
+select distinct prod_code, prod_cname
+  from tfiss09
+ where company_code = :company_code and account_group = :account_group
+   and trim(substr(prod_code, 2, 1)) is not null
+ order by prod_code;

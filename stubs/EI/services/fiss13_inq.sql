@@ -1,0 +1,9 @@
+-- 结算抛帐规则查询
+select product_code, product_code product_code_1, product_code_cname,
+       account_title_code, account_title_cname, id_code_type, id_code_type_desc,
+       re_code_type, re_code_type_desc, re_code, re_code_desc, category_code, category_cname,
+       cost_acct_title_code, cost_acct_title_cname, cost_id_code_type, cost_id_code_type_desc,
+       hs_prod_code, hs_prod_cname
+  from tfiss13
+ where company_code = :company_code and account_group = :account_group
+ order by product_code;

@@ -1,0 +1,23 @@
+create table if not exists tfiss13 (
+  company_code varchar(8) not null,
+  account_group varchar(4) not null,
+  product_code varchar(10) not null,
+  product_code_cname varchar(100),
+  account_title_code varchar(20),
+  account_title_cname varchar(100),
+  id_code_type varchar(100),
+  id_code_type_desc varchar(400),
+  re_code_type varchar(100),
+  re_code_type_desc varchar(400),
+  re_code varchar(400),
+  re_code_desc varchar(400),
+  category_code varchar(20),
+  category_cname varchar(100),
+  cost_acct_title_code varchar(20),
+  cost_acct_title_cname varchar(100),
+  cost_id_code_type varchar(100),
+  cost_id_code_type_desc varchar(400),
+  hs_prod_code varchar(20),
+  hs_prod_cname varchar(100),
+  primary key (company_code, account_group, product_code)
+);

@@ -1,0 +1,8 @@
+create table if not exists tsosu01 (
+  user_code varchar(20),
+  user_cname varchar(100),
+  user_simple_code varchar(20),
+  bank_name varchar(100),
+  bank_account varchar(40),
+  relating_flag varchar(1)
+);
