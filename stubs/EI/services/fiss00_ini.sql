@@ -1,12 +1,27 @@
--- fiss00_ini: the drop-down lists, chosen by ini_flag
--- 3: manual slips of a company, account group and group (tabpage1 RG..., tabpage2 JW...)
+-- 下拉初始化: one lookup per ini_flag
+-- 8 可操作机构: the organisations of a company and account group
+when :ini_flag = '8' then select distinct z.orga_code group_code, c.code_desc_1_content group_cname
+  from tsosoz3 z left join tep0002 c on c.code_class = 'SU18' and c.code = z.orga_code
+ where z.company_code = :company_code and z.account_group = :account_group
+ order by group_code;
+-- 9 产品品种: the product kinds of the code class and of the company's product names
+when :ini_flag = '9' then select code prod_code, code_desc_1_content prod_cname
+  from tep0002
+ where code_class = :code_class and substr(code, 1, 1) between '0' and '9'
+union
+select distinct prod_code, prod_cname
+  from tfiss09
+ where company_code = :company_code and account_group = :account_group
+   and trim(substr(prod_code, 2, 1)) is not null
+ order by prod_code;
+-- 3 人工结齐单: manual slips of a company, account group and group (tabpage1 RG..., tabpage2 JW...)
 when :ini_flag = '3' then select three_ready_no from tfiss01
  where company_code = :company_code
    and (:account_group is null or account_group = :account_group)
    and group_code = :group_code
    and substr(three_ready_no, 1, 2) = decode(:tabpage, 'tabpage2', 'JW', 'RG')
  order by three_ready_no;
--- 6: the orders the settle user has settlement slips on, with their receive usage and its account title
+-- 6 合同号: the orders the settle user has settlement slips on, with their receive usage and its account title
 when :ini_flag = '6' then select distinct s.order_no, s.contract_no, s.order_type_code,
        s.receive_usage_code, s.receive_usage_desc, s.receive_usage_detl_code, s.receive_usage_detl_desc,
        u.account_title_code, u.account_title_cname
@@ -20,13 +35,6 @@ when :ini_flag = '6' then select distinct s.order_no, s.contract_no, s.order_typ
    and (:account_group is null or s.account_group = :account_group)
    and (:group_code is null or s.group_code = :group_code)
  order by s.order_no;
--- 7: the product class (value set QM01) of a product kind's first character
+-- 7 产品大类: the product class (value set QM01) of a product kind's first character
 when :ini_flag = '7' then select code as prod_class_code, code_desc_1_content as prod_class_cname from tep0002
  where code_class = 'QM01' and code = :prod_class_code;
--- 9: product kinds: the value set (QM02) and the company's own product names
-when :ini_flag = '9' then select code as prod_code, code_desc_1_content as prod_cname from tep0002
- where code_class = :code_class and substr(code, 1, 1) between '0' and '9'
- union
-select distinct prod_code, prod_cname from tfiss09
- where company_code = :company_code and account_group = :account_group and trim(substr(prod_code, 2, 1)) is not null
- order by prod_code;
