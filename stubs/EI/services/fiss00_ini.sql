@@ -22,7 +22,7 @@ when :ini_flag = '3' then select three_ready_no from tfiss01
    and substr(three_ready_no, 1, 2) = decode(:tabpage, 'tabpage2', 'JW', 'RG')
  order by three_ready_no;
 -- 6 合同号: the orders the settle user has settlement slips on, with their receive usage and its account title
-when :ini_flag = '6' then select distinct s.order_no, s.contract_no, s.order_type_code,
+when :ini_flag = '6' then select distinct s.order_no, s.contract_no, s.order_type_code, s.order_type_cname,
        s.receive_usage_code, s.receive_usage_desc, s.receive_usage_detl_code, s.receive_usage_detl_desc,
        u.account_title_code, u.account_title_cname
   from tfiss01 s

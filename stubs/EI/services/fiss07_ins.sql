@@ -11,7 +11,7 @@ insert into tfiss01 (three_ready_no, three_ready_date, three_ready_status, audit
        account_title_code_dr, account_title_cname_dr, remark, prod_code, prod_cname, spec, sg_sign,
        contract_no, order_type_code, group_code, group_cname, company_code, company_cname,
        account_group, account_group_cname_abbr)
-values (:three_ready_no, current_date, '4', '0', '0',
+values (:three_ready_no, to_char(sysdate, 'YYYYMMDD'), '4', '0', '0',
        :std_sg_code, :settle_method, :settle_method_name, :settle_user_code, :settle_user_cname,
        :prod_class_code, :prod_class_desc, :receive_usage_code, :receive_usage_desc,
        :receive_usage_detl_code, :receive_usage_detl_desc, :sale_price, :tax_rate, :settle_wt, :wt_unit,
