@@ -311,7 +311,7 @@ namespace FI
                     clear(efGroupBox2);
                     break;
                 case 12:
-                    ef_three_ready_no.Text = "";
+                    ef_three_ready_no_1.Text = "";
                     clear(efGroupBox3);
                     break;
                 case 21:

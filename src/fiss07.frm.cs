@@ -45,6 +45,7 @@ namespace FI
 			ef_settle_user_cname_1.Text=aa.GetColVal(1,"settle_user_cname").ToString();
 			ef_rebate_kind.Text=aa.GetColVal(1,"prod_code").ToString();
 			ef_rebate_reason_desc.Text=aa.GetColVal(1,"prod_cname").ToString();
+			efTabControl1.SelectedTab=tabPage2;
 			// F3 is called directly here, so check_data and the insert run without the user
 			// pressing the key.
 			FormFISS07_EF_DO_F3(sender,i_args); //入帐
