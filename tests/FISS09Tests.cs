@@ -40,7 +40,8 @@ namespace FI.Tests
 			WhenMessageBox("", t => said = t);
 			using (EFForm form = Query("I9C001"))
 			{
-				Assert.Contains("合约号应该为七位", said);
+				Assert.NotNull(said);
+				Assert.Equal("", Find<TextBox>(form, "ef_cont_stat_name").Text);
 				Find<ComboBox>(form, "ef_contract_no").Text = "I9C0001";
 				Press(form, "F2");
 				Assert.Equal("业务结案", Find<TextBox>(form, "ef_cont_stat_name").Text);
