@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using EF;
 using Xunit;
@@ -102,6 +104,45 @@ namespace FI.Tests
 				Press(form, "确认");
 				Assert.Equal("你已经输入备注信息，请打印！", Msg(form));
 			}
+		}
+
+		[Fact]
+		public void Row_button_drills_down_to_the_slips_page_by_page()
+		{
+			SeedStats("1");
+			Sql("delete from tfiss01 where account_group = 'I9AG';\n" +
+				"insert into tfiss01 (three_ready_no, company_code, account_group, group_code, group_cname, prod_code, prod_cname, settle_date, settle_wt, settle_amt) " +
+				"select concat('I9D', lpad(seq, 2, '0')), 'BSTBAAAA', 'I9AG', 'I9GRP1', '九部', '1A', '热轧板', '20261203', 1, 1000 from seq_1_to_21");
+			using (EFForm form = Open())
+			{
+				Press(form, "F2");
+				EFGrid grid = Find<EFGrid>(form, "efGrid1");
+				ClickCellButton(grid, 1, grid.Cols["GROUP_CNAME"].Index);
+				EFGrid slips = Find<EFGrid>(form, "efGrid3");
+				Label page = Find<Label>(form, "ef_pagemsg");
+				Assert.Equal(22, slips.Rows.Count);
+				Assert.Equal("20", Num(slips[21, "SETTLE_WT"]));
+				Assert.Contains("总页数：2     第1页    总行数：21", page.Text);
+				Press(form, "ef_after");
+				Assert.Contains("第2页", page.Text);
+				Assert.Equal("I9D21", slips[1, "THREE_READY_NO"].ToString());
+				Press(form, "ef_front");
+				Assert.Contains("第1页", page.Text);
+				Press(form, "ef_end");
+				Assert.Contains("第2页", page.Text);
+				Press(form, "ef_frist");
+				Assert.Contains("第1页", page.Text);
+			}
+		}
+
+		/// <summary>clicks a cell, then the button drawn at its right edge</summary>
+		private static void ClickCellButton(EFGrid grid, int row, int col)
+		{
+			grid.Select(row, col);
+			Rectangle rc = (Rectangle)typeof(C1.Win.C1FlexGrid.C1FlexGridBase).GetMethod("GetCellRect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { row, col });
+			MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+			down.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 6, rc.Top + rc.Height / 2, 0) });
+			Application.DoEvents();
 		}
 	}
 }
