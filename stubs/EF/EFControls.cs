@@ -31,8 +31,11 @@ namespace EF
 		{
 			base.OnDropDown(e);
 			if (!EFDropDown) return;
-			DroppedDown = false;
-			if (EFDropDownEvent != null) BeginInvoke(new MethodInvoker(delegate { EFDropDownEvent(this, EventArgs.Empty); }));
+			BeginInvoke(new MethodInvoker(delegate
+			{
+				DroppedDown = false;
+				if (EFDropDownEvent != null) EFDropDownEvent(this, EventArgs.Empty);
+			}));
 		}
 	}
 
