@@ -111,7 +111,8 @@ namespace EF
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			int n = e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F12 ? e.KeyCode - Keys.F1 + 1 : 0;
-			if (pending != 0 && (n == pending || e.KeyCode == Keys.Escape))
+			bool editing = ActiveControl != null && ActiveControl.Parent is C1.Win.C1FlexGrid.C1FlexGridBase;
+			if (pending != 0 && (n == pending || e.KeyCode == Keys.Escape && !editing))
 			{
 				e.Handled = true;
 				if (n == pending) Confirm(); else Cancel();
