@@ -117,7 +117,7 @@ namespace FI.Tests
 			{
 				Press(form, "F2");
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
-				ClickCellButton(grid, 1, grid.Cols["GROUP_CNAME"].Index);
+				CellButton(grid, 1, grid.Cols["GROUP_CNAME"].Index);
 				EFGrid slips = Find<EFGrid>(form, "efGrid3");
 				Label page = Find<Label>(form, "ef_pagemsg");
 				Assert.Equal(22, slips.Rows.Count);
@@ -133,16 +133,6 @@ namespace FI.Tests
 				Press(form, "ef_frist");
 				Assert.Contains("第1页", page.Text);
 			}
-		}
-
-		/// <summary>clicks a cell, then the button drawn at its right edge</summary>
-		private static void ClickCellButton(EFGrid grid, int row, int col)
-		{
-			grid.Select(row, col);
-			Rectangle rc = (Rectangle)typeof(C1.Win.C1FlexGrid.C1FlexGridBase).GetMethod("GetCellRect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { row, col });
-			MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-			down.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 6, rc.Top + rc.Height / 2, 0) });
-			Application.DoEvents();
 		}
 	}
 }

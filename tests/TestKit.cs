@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EF;
 using EI;
@@ -89,6 +90,16 @@ namespace FI.Tests
 		{
 			box.DroppedDown = true;
 			Application.DoEvents();
+			Application.DoEvents();
+		}
+
+		/// <summary>clicks a cell, then the button drawn at its right edge (ComboList "...")</summary>
+		public static void CellButton(EFGrid grid, int row, int col)
+		{
+			grid.Select(row, col);
+			System.Drawing.Rectangle rc = (System.Drawing.Rectangle)typeof(C1.Win.C1FlexGrid.C1FlexGridBase).GetMethod("GetCellRect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { row, col });
+			MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+			down.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 6, rc.Top + rc.Height / 2, 0) });
 			Application.DoEvents();
 		}
 
