@@ -1303,6 +1303,12 @@ namespace FI
 
 		private void FormFISS01_EF_DO_F6(object sender, EF.EF_Args e)
 		{
+			EI.EIInfo inBlkInfo = new EI.EIInfo();
+			inBlkInfo.SetBlockVal(efGrid1);
+			inBlkInfo.AddNewBlock();
+			inBlkInfo.SetColName(2,1,"program_id");
+			inBlkInfo.SetColVal(2,1,"program_id","FISSR03");
+			EF.EF_Args.common_object_1=inBlkInfo;
 			FormFISSR03 formFISSR03 = new FormFISSR03();
 			formFISSR03.ShowDialog();
 		}
