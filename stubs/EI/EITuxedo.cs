@@ -59,7 +59,7 @@ namespace EI
 			private readonly MySqlTransaction tx;
 			private readonly EIInfo input, reply;
 			private readonly Dictionary<string, string> lets = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-			private bool paged;
+			private bool paged, byBlock2;
 
 			public Call(MySqlConnection con, MySqlTransaction tx, EIInfo input, EIInfo reply)
 			{
@@ -95,6 +95,12 @@ namespace EI
 						for (int c = 0; c < b.names.Count; c++) lets[b.names[c]] = b.Get(1, c);
 					}
 					else if (IsQuery(sql)) Select(sql, 1);
+					else if (sql.StartsWith("for block 2 ", StringComparison.OrdinalIgnoreCase))
+					{
+						byBlock2 = true;
+						for (int r = 1; input.BlockCount > 1 && r <= input.blk_info[1].Row; r++) Execute(sql.Substring(12), r);
+						byBlock2 = false;
+					}
 					else for (int r = 1; r <= input.blk_info[0].Row; r++) Execute(sql, r);
 				}
 			}
@@ -213,6 +219,8 @@ namespace EI
 			{
 				string v;
 				if (lets.TryGetValue(name, out v)) return v;
+				if (byBlock2 && input.blk_info[1].GetColPosByColName(name) >= 0) return input.GetColVal(2, row, name);
+				if (byBlock2) row = 1;
 				if (input.blk_info[0].GetColPosByColName(name) >= 0) return input.GetColVal(1, row, name);
 				if (input.BlockCount > 1 && input.blk_info[1].GetColPosByColName(name) >= 0) return input.GetColVal(2, 1, name);
 				return null;

@@ -1,5 +1,6 @@
 -- fiss11_inq: flag 0 lists the invoices (one row per proforma invoice, paged);
 -- flag 1 lists the settlement slips of the invoices chosen in block 2
+when :flag = '1' then for block 2 insert into tfissr0 (conn_id, formate_invoice_no) values (connection_id(), :formate_invoice_no);
 when :flag = '0' then select max(t.order_no) order_no, t.formate_invoice_no, max(t.invoice_no) invoice_no,
        max(t.settle_user_code) settle_user_code, max(t.settle_user_cname) settle_user_cname,
        max(t.group_cname) group_cname, max(t.group_code) group_code,
@@ -35,5 +36,6 @@ when :flag = '1' then select t.formate_invoice_no, t.three_ready_no, t.contract_
        t.paper_drew_date, t.voucher_no, t.voucher_no_g, t.voucher_date, t.red_vat_code,
        t.rol_voucher_no, t.rol_voucher_no_g, t.rol_voucher_date
   from tfiss03 t left join tfiss01 s on s.three_ready_no = t.three_ready_no
- where t.formate_invoice_no = :formate_invoice_no
+ where t.formate_invoice_no in (select formate_invoice_no from tfissr0 where conn_id = connection_id())
  order by t.formate_invoice_no, t.three_ready_no;
+delete from tfissr0 where conn_id = connection_id();
