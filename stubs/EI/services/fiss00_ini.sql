@@ -14,10 +14,10 @@ select distinct prod_code, prod_cname
  where company_code = :company_code and account_group = :account_group
    and trim(substr(prod_code, 2, 1)) is not null
  order by prod_code;
--- 1: settlement slips of a company (audited ones when audit_flag is 1)
+-- 1: settlement slips of a company (only the audited ones when audit_flag is 1)
 when :ini_flag = '1' then select three_ready_no from tfiss01
  where company_code = :company_code
-   and nvl(audit_flag, '0') = nvl(:audit_flag, '0')
+   and (nvl(:audit_flag, '0') = '0' or audit_flag = '1')
    and (:account_group is null or account_group = :account_group)
    and (:group_code is null or group_code = :group_code)
  order by three_ready_no;

@@ -7,8 +7,7 @@ select order_no, order_type_cname, prod_cname, settle_user_code, settle_user_cna
        nvl(settle_total_amt, 0) settle_total_amt, three_ready_status, nvl(audit_flag, '0') audit_flag,
        three_ready_kind
   from tfiss01
- where three_ready_no = :three_ready_no
-   and company_code = :company_code;
+ where three_ready_no = :three_ready_no;
 when exists (select 1 from tfiss03 where three_ready_no = :three_ready_no and invoice_no is not null) then
        select invoice_no, sum(nvl(frei_invoice_amt, 0)) frei_invoice_amt,
        nvl(round(sum(nvl(frei_invoice_amt, 0)) / nullif(sum(settle_wt), 0), 2), 0) pre_settle_price

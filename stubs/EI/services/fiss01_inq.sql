@@ -1,16 +1,16 @@
--- fiss01_inq: settlement slips of a company for the sales settlement screen, paged
+-- fiss01_inq: settlement slips of a company for the sales settlement screen, paged (only the audited ones when audit_flag is 1)
 select contract_no, order_no, three_ready_no, settle_user_code, cnsg_user_code, cnsg_user_cname,
        settle_user_cname, prod_cname, spec, sg_sign, company_cname,
        account_group_cname_abbr account_group_cname, group_code, group_cname, three_ready_date,
        paper_drew_type, nvl(sale_price, 0) sale_price, nvl(act_settle_price, 0) act_settle_price,
-       tax_rate, nvl(settle_wt, 0) settle_wt, wt_unit, nvl(settle_amt, 0) settle_amt,
+       tax_rate, nvl(settle_wt, 0) settle_wt, wt_unit, cast(nvl(settle_amt, 0) as double) settle_amt,
        nvl(settle_tax_amt, 0) settle_tax_amt, nvl(frei_invoice_amt, 0) frei_invoice_amt,
        nvl(hoist_tax_expense, 0) hoist_tax_expense, nvl(settle_total_amt, 0) settle_total_amt,
        drew_mode, nvl(audit_flag, '0') audit_flag, three_ready_kind, formate_invoice_no,
        three_ready_status, settle_method
   from tfiss01
  where company_code = :company_code
-   and nvl(audit_flag, '0') = nvl(:audit_flag, '0')
+   and (nvl(:audit_flag, '0') = '0' or audit_flag = '1')
    and (:account_group is null or account_group = :account_group)
    and (:group_code is null or group_code = :group_code)
    and (:settle_group_code is null or group_code = :settle_group_code)
