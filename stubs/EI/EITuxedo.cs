@@ -138,13 +138,8 @@ namespace EI
 					paged = true;
 					string per = Value("per_page", row);
 					int size = per != null && int.Parse(per) > 0 ? int.Parse(per) : PageSize;
-<<<<<<< HEAD
-					int total = b.Row, pages = (total + size - 1) / size;
-					int page = Math.Max(1, Math.Min(int.Parse(now), pages));
-=======
 					int pages = (b.Row + size - 1) / size;
 					int page = Math.Max(1, Math.Min(int.Parse(now), pages)), total = b.Row;
->>>>>>> main
 					b.rows.RemoveRange(0, Math.Min(b.Row, (page - 1) * size));
 					if (b.Row > size) b.rows.RemoveRange(size, b.Row - size);
 					EIBlockInfo p = new EIBlockInfo();

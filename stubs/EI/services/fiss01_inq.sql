@@ -1,7 +1,8 @@
 -- fiss01_inq: settlement slips of a company for the sales settlement screen, paged (only the audited ones when audit_flag is 1)
 select contract_no, order_no, three_ready_no, settle_user_code, cnsg_user_code, cnsg_user_cname,
        settle_user_cname, prod_cname, spec, sg_sign, company_cname,
-       account_group_cname_abbr account_group_cname, group_code, group_cname, three_ready_date,
+       account_group_cname_abbr account_group_cname, group_code, group_cname,
+       to_char(three_ready_date, 'YYYYMMDD') three_ready_date,
        paper_drew_type, nvl(sale_price, 0) sale_price, nvl(act_settle_price, 0) act_settle_price,
        tax_rate, nvl(settle_wt, 0) settle_wt, wt_unit, cast(nvl(settle_amt, 0) as double) settle_amt,
        nvl(settle_tax_amt, 0) settle_tax_amt, nvl(frei_invoice_amt, 0) frei_invoice_amt,

@@ -13,7 +13,8 @@ when :program_id = 'FISSR01' then select t.formate_invoice_no, max(t.invoice_no)
  group by t.formate_invoice_no
  order by t.formate_invoice_no;
 when :program_id = 'FISSR03' then select s.three_ready_no, s.formate_invoice_no, s.contract_no, s.order_no,
-       s.settle_user_code, s.settle_user_cname, s.prod_cname, s.spec, s.sg_sign, s.three_ready_date,
+       s.settle_user_code, s.settle_user_cname, s.prod_cname, s.spec, s.sg_sign,
+       to_char(s.three_ready_date, 'YYYYMMDD') three_ready_date,
        s.settle_wt, s.wt_unit, s.sale_price, s.settle_amt, s.tax_rate, s.settle_tax_amt,
        s.frei_invoice_amt, s.hoist_tax_expense, s.settle_total_amt
   from tfiss01 s join tfissr0 c on c.conn_id = connection_id()
