@@ -78,7 +78,7 @@ namespace FI.Tests
 			{
 				Press(form, "F2");
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
-				ClickCellButton(grid, 1, grid.Cols["THREE_READY_NO"].Index);
+				CellButton(grid, 1, grid.Cols["THREE_READY_NO"].Index);
 				Assert.Equal("明细信息查询成功！", Msg(form));
 				Assert.True(Find<Control>(form, "efGroupBox3").Visible);
 				Assert.Equal("五号用户", Find<TextBox>(form, "ef_settle_user_cname").Text);

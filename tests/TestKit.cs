@@ -131,16 +131,6 @@ namespace FI.Tests
 			});
 		}
 
-		/// <summary>clicks a grid cell, then the button drawn at its right edge</summary>
-		public static void ClickCellButton(EFGrid grid, int row, int col)
-		{
-			grid.Select(row, col);
-			System.Drawing.Rectangle rc = (System.Drawing.Rectangle)typeof(C1.Win.C1FlexGrid.C1FlexGridBase).GetMethod("GetCellRect", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { row, col });
-			typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-				.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 6, rc.Top + rc.Height / 2, 0) });
-			Application.DoEvents();
-		}
-
 		private static void WhenOpen(Func<Form, bool> match, Action<Form> act)
 		{
 			Timer timer = new Timer { Interval = 50 };
