@@ -53,5 +53,11 @@ create table if not exists tfiss01 (
   carry_user_name varchar(100),
   receipt_code varchar(30),
   proc_flag varchar(2),
-  fina_proc_person varchar(60)
+  fina_proc_person varchar(60),
+  freight_paper_num decimal(10,0),
+  cnsg_user_code varchar(20),
+  cnsg_user_cname varchar(100),
+  paper_drew_type varchar(1),
+  drew_mode varchar(1),
+  three_ready_kind varchar(20)
 );
