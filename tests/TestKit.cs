@@ -131,6 +131,18 @@ namespace FI.Tests
 			});
 		}
 
+		/// <summary>chooses the line of the next pick list whose first column reads first (closes the list when there is none)</summary>
+		public static void Pick(string first)
+		{
+			WhenOpen<PickListForm>(p =>
+			{
+				ListViewItem item = Find<ListView>(p, "list").Items.Cast<ListViewItem>().FirstOrDefault(x => x.Text == first);
+				if (item == null) { p.Close(); return; }
+				item.Selected = true;
+				Press(p, "确定");
+			});
+		}
+
 		private static void WhenOpen(Func<Form, bool> match, Action<Form> act)
 		{
 			Timer timer = new Timer { Interval = 50 };

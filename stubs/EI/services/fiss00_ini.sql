@@ -14,7 +14,13 @@ select distinct prod_code, prod_cname
  where company_code = :company_code and account_group = :account_group
    and trim(substr(prod_code, 2, 1)) is not null
  order by prod_code;
-<<<<<<< HEAD
+-- 1: settlement slips of a company (only the audited ones when audit_flag is 1)
+when :ini_flag = '1' then select three_ready_no from tfiss01
+ where company_code = :company_code
+   and (nvl(:audit_flag, '0') = '0' or audit_flag = '1')
+   and (:account_group is null or account_group = :account_group)
+   and (:group_code is null or group_code = :group_code)
+ order by three_ready_no;
 -- 3 人工结齐单: manual slips of a company, account group and group (tabpage1 RG..., tabpage2 JW...)
 when :ini_flag = '3' then select three_ready_no from tfiss01
  where company_code = :company_code
@@ -39,12 +45,3 @@ when :ini_flag = '6' then select distinct s.order_no, s.contract_no, s.order_typ
 -- 7 产品大类: the product class (value set QM01) of a product kind's first character
 when :ini_flag = '7' then select code as prod_class_code, code_desc_1_content as prod_class_cname from tep0002
  where code_class = 'QM01' and code = :prod_class_code;
-=======
--- 1: settlement slips of a company (only the audited ones when audit_flag is 1)
-when :ini_flag = '1' then select three_ready_no from tfiss01
- where company_code = :company_code
-   and (nvl(:audit_flag, '0') = '0' or audit_flag = '1')
-   and (:account_group is null or account_group = :account_group)
-   and (:group_code is null or group_code = :group_code)
- order by three_ready_no;
->>>>>>> main
