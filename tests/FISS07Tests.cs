@@ -168,7 +168,7 @@ namespace FI.Tests
 				Choose(form, "ef_settle_user_code_2", "I6U2");
 				Set(form, "ef_settle_wt_1", "8");
 				Press(form, "确认");
-				Assert.Equal("I6U2|||I61|Z|8.000|吨|800.00|", Row("JWI60001"));
+				Assert.Equal("I6U2||||Z|8.000|吨|800.00|", Row("JWI60001"));
 				Key(form, "F5");
 				Assert.Null(Row("JWI60001"));
 				Assert.Equal("", Text(form, "ef_three_ready_no_1"));
