@@ -1,0 +1,26 @@
+-- settlement-slip materials (结齐材料): the material lines of each slip
+create table if not exists tfiss02 (
+  three_ready_no varchar(20),
+  mat_no varchar(30),
+  prod_code_hp_desc varchar(60),
+  spec varchar(60),
+  sg_sign varchar(40),
+  product_code varchar(20),
+  sale_price decimal(18,2),
+  act_settle_price decimal(18,6),
+  wt decimal(18,3),
+  wt_unit varchar(10),
+  psc varchar(20),
+  quantity decimal(10,0),
+  length decimal(18,2),
+  width decimal(18,3),
+  thick decimal(18,3),
+  st_no varchar(20),
+  stock_code varchar(20),
+  stock_name varchar(60),
+  thick_code varchar(10),
+  width_code varchar(10),
+  grade varchar(40),
+  coating_type varchar(20),
+  layer_thick varchar(20)
+);
