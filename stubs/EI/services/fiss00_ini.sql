@@ -21,10 +21,9 @@ when :ini_flag = '2' then select distinct formate_invoice_no from tfiss03
    and (:group_code is null or group_code = :group_code)
    and formate_invoice_no is not null
  order by formate_invoice_no;
--- 4 发票号: the company's invoice numbers not posted yet
+-- 4 发票号: the company's invoice numbers
 when :ini_flag = '4' then select distinct invoice_no from tfiss03
  where company_code = :company_code
    and invoice_no is not null
    and nvl(can_flag, '0') = '0'
-   and voucher_no is null
  order by invoice_no;

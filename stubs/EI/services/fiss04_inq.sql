@@ -1,4 +1,4 @@
--- fiss04_inq: invoices of one kind not posted yet, one row per proforma invoice and invoice number
+-- fiss04_inq: invoices of one kind, one row per proforma invoice and invoice number, with the voucher once posted
 select max(t.order_no) as order_no, t.formate_invoice_no, t.invoice_no,
        max(t.settle_user_code) as settle_user_code, max(t.settle_user_cname) as settle_user_cname,
        max(t.group_cname) as group_cname, max(t.group_code) as group_code,
@@ -17,6 +17,5 @@ select max(t.order_no) as order_no, t.formate_invoice_no, t.invoice_no,
    and (:invoice_no is null or t.invoice_no = :invoice_no)
    and t.paper_drew_type = :settle_sort_code
    and nvl(t.can_flag, '0') = '0'
-   and t.voucher_no is null
  group by t.formate_invoice_no, t.invoice_no
  order by t.formate_invoice_no, t.invoice_no;
