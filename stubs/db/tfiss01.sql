@@ -23,7 +23,7 @@ create table if not exists tfiss01 (
   prod_cname varchar(60),
   spec varchar(60),
   sg_sign varchar(30),
-  sale_price decimal(18,6),
+  sale_price decimal(18,2),
   tax_rate decimal(8,2),
   hoist_tax_expense decimal(18,3),
   settle_wt decimal(18,3),

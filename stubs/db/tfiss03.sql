@@ -17,7 +17,7 @@ create table if not exists tfiss03 (
   spec varchar(60),
   sg_sign varchar(30),
   wt_unit varchar(10),
-  sale_price decimal(18,6),
+  sale_price decimal(18,2),
   tax_rate decimal(8,2),
   settle_wt decimal(18,3),
   settle_amt decimal(18,2),
