@@ -109,6 +109,16 @@ namespace FI.Tests
 			});
 		}
 
+		/// <summary>answers the next open or save file dialog by typing the file name and pressing its Open/Save button</summary>
+		public static void WhenFileDialog(string file)
+		{
+			WhenOpen(f => f.GetType().Name == "DialogForm", f =>
+			{
+				Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+				Descendants(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+			});
+		}
+
 		/// <summary>chooses the row'th line (1-based) of the next pick list</summary>
 		public static void Pick(int row)
 		{
