@@ -1,5 +1,5 @@
 -- fiss12_bak: roll back unposted proforma invoices; their settlement slips return to 结齐未结算
 update tfiss01 set three_ready_status = '4', audit_flag = '0', formate_invoice_no = null
  where formate_invoice_no = :formate_invoice_no
-   and formate_invoice_no not in (select formate_invoice_no from tfiss03 where voucher_no is not null);
+   and not exists (select 1 from tfiss03 where formate_invoice_no = :formate_invoice_no and voucher_no is not null);
 delete from tfiss03 where formate_invoice_no = :formate_invoice_no and voucher_no is null;
