@@ -35,19 +35,6 @@ create table if not exists tfiss01 (
   receive_usage_detl_desc varchar(100),
   settle_method_name varchar(60),
   formate_invoice_no varchar(30),
-<<<<<<< HEAD
-  three_ready_status varchar(1),
-  audit_flag varchar(1),
-  rebate_reason_desc varchar(60),
-  order_type_cname varchar(60),
-  sale_mode varchar(10),
-  sale_mode_name varchar(60),
-  settle_method varchar(10),
-  orga_order_user_code varchar(20),
-  orga_order_user_cname varchar(100),
-  freight_paper_num decimal(10,0),
-  settle_total_amt decimal(18,2)
-=======
   three_ready_status varchar(2),
   audit_flag varchar(2),
   settle_method varchar(10),
@@ -61,6 +48,10 @@ create table if not exists tfiss01 (
   cnsg_user_cname varchar(100),
   paper_drew_type varchar(1),
   drew_mode varchar(1),
-  three_ready_kind varchar(20)
->>>>>>> main
+  three_ready_kind varchar(20),
+  rebate_reason_desc varchar(60),
+  sale_mode varchar(10),
+  sale_mode_name varchar(60),
+  orga_order_user_code varchar(20),
+  orga_order_user_cname varchar(100)
 );
