@@ -1,0 +1,3 @@
+-- 人工结齐单抛帐维护 删除: the chosen rows, found by the product they were read with (prod_code_1)
+delete from tfiss15
+ where company_code = :company_code and account_group = :account_group and prod_code = :prod_code_1;
