@@ -109,6 +109,22 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void AddOfAnExistingCodeIsRefused()
+		{
+			using (EFForm form = Seeded())
+			{
+				Press(form, "F3");
+				EFGrid grid = Maintenance.Grid(form);
+				grid[grid.EFRows - 1, "prod_code"] = "B2";
+				grid[grid.EFRows - 1, "prod_cname"] = "重复";
+				Press(form, "确认");
+				Assert.Equal("品名代码[B2]已存在！", form.EFMsgInfo);
+				Assert.True(Holding(form));
+				Assert.Equal("冷轧板卷", Scalar("select group_concat(prod_cname) from tfiss09 where company_code = 'I4COMPAN' and prod_code = 'B2'"));
+			}
+		}
+
+		[Fact]
 		public void ModifyChangesCodeAndName()
 		{
 			using (EFForm form = Seeded())
