@@ -34,5 +34,19 @@ create table if not exists tfiss01 (
   receive_usage_desc varchar(100),
   receive_usage_detl_desc varchar(100),
   settle_method_name varchar(60),
-  formate_invoice_no varchar(30)
+  formate_invoice_no varchar(30),
+  three_ready_status varchar(2),
+  audit_flag varchar(2),
+  settle_method varchar(10),
+  prod_class_code varchar(10),
+  settle_total_amt decimal(18,2),
+  order_type_cname varchar(60),
+  company_cname varchar(100),
+  account_group_cname_abbr varchar(60),
+  freight_paper_num decimal(10,0),
+  cnsg_user_code varchar(20),
+  cnsg_user_cname varchar(100),
+  paper_drew_type varchar(1),
+  drew_mode varchar(1),
+  three_ready_kind varchar(20)
 );
