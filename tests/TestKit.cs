@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EF;
 using EI;
@@ -92,6 +93,16 @@ namespace FI.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>clicks a cell, then the button drawn at its right edge (ComboList "...")</summary>
+		public static void CellButton(EFGrid grid, int row, int col)
+		{
+			grid.Select(row, col);
+			System.Drawing.Rectangle rc = (System.Drawing.Rectangle)typeof(C1.Win.C1FlexGrid.C1FlexGridBase).GetMethod("GetCellRect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { row, col });
+			MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+			down.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 6, rc.Top + rc.Height / 2, 0) });
+			Application.DoEvents();
+		}
+
 		/// <summary>runs act on the next modal window of type T (pick list, dialog, message box) once it is open</summary>
 		public static void WhenOpen<T>(Action<T> act) where T : Form
 		{
@@ -106,6 +117,16 @@ namespace FI.Tests
 				if (text != null) text(string.Join("\n", Descendants(f).Select(c => c.Text)));
 				Button b = Descendants(f).OfType<Button>().FirstOrDefault(x => x.Text.StartsWith(answer));
 				if (b != null) b.PerformClick(); else f.Close();
+			});
+		}
+
+		/// <summary>answers the next open or save file dialog by typing the file name and pressing its Open/Save button</summary>
+		public static void WhenFileDialog(string file)
+		{
+			WhenOpen(f => f.GetType().Name == "DialogForm", f =>
+			{
+				Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+				Descendants(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
 			});
 		}
 
