@@ -40,6 +40,5 @@ create table if not exists tfiss03 (
   rol_voucher_no_g varchar(20),
   rol_voucher_date varchar(8),
   red_vat_code varchar(20),
-  remark varchar(200),
-
+  remark varchar(200)
 );
