@@ -141,16 +141,6 @@ namespace FI.Tests
 			});
 		}
 
-		/// <summary>answers the next save or open file dialog with the file path</summary>
-		public static void WhenFileDialog(string path)
-		{
-			WhenOpen(f => f.GetType().Name == "DialogForm", f =>
-			{
-				Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				f.AcceptButton.PerformClick();
-			});
-		}
-
 		private static void WhenOpen(Func<Form, bool> match, Action<Form> act)
 		{
 			Timer timer = new Timer { Interval = 50 };
