@@ -357,7 +357,7 @@ namespace FI
       {       
         ei.SetColName(1,"user_simple_code");
         ei.SetColVal(1,"user_simple_code",efTextBoxuser_simple_code.Text.Trim());
-        ei.SetColName(1,"account_code");
+        ei.SetColName(2,"account_code");
         // The organisation code comes from the hidden efTextBox1, which the drop-down handler
         // fills. The combo only holds the display name.
         ei.SetColVal(1,"account_code",efTextBox1.Text.ToString());
