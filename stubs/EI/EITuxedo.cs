@@ -132,12 +132,12 @@ namespace EI
 					paged = true;
 					string per = Value("per_page", row);
 					int size = per != null && int.Parse(per) > 0 ? int.Parse(per) : PageSize;
-					int total = b.Row, pages = (total + size - 1) / size;
+					int pages = (b.Row + size - 1) / size;
 					int page = Math.Max(1, Math.Min(int.Parse(now), pages));
 					b.rows.RemoveRange(0, Math.Min(b.Row, (page - 1) * size));
 					if (b.Row > size) b.rows.RemoveRange(size, b.Row - size);
 					EIBlockInfo p = new EIBlockInfo();
-					p.Set(1, p.Column("total_row"), total.ToString());
+					p.Set(1, p.Column("total_row"), (b.Row == 0 ? 0 : pages == page ? (pages - 1) * size + b.Row : pages * size).ToString());
 					p.Set(1, p.Column("total_pages"), pages.ToString());
 					p.Set(1, p.Column("now_page"), page.ToString());
 					p.Set(1, p.Column("per_page_row"), size.ToString());
