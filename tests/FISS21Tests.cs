@@ -30,7 +30,6 @@ namespace FI.Tests
 			TestKit.WhenOpen<PickListForm>(p =>
 			{
 				ListView list = TestKit.Find<ListView>(p, "list");
-				System.IO.File.AppendAllText("/tmp/i10_dbg.txt", string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.Text)) + "\n");
 				list.Items.Cast<ListViewItem>().First(i => i.Text == text).Selected = true;
 				TestKit.Press(p, "确定");
 			});

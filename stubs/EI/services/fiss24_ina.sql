@@ -2,7 +2,7 @@
 -- cancel_status N = not fully written off, Y = fully written off, ALL = both
 select * from (
 select s.company_cname, s.account_group_cname_abbr account_group_cname, s.group_cname, s.settle_user_cname,
-       s.three_ready_no, s.prod_cname, s.settle_wt, s.three_ready_date, s.receive_usage_desc,
+       s.three_ready_no, s.prod_cname, s.settle_wt, to_char(s.three_ready_date, 'YYYYMMDD') three_ready_date, s.receive_usage_desc,
        nvl(s.settle_total_amt, 0) sum_settle_amt,
        nvl((select sum(a.paper_apport_amt) from tfisa02 a where a.three_ready_no = s.three_ready_no), 0) sum_paper_apport_amt
   from tfiss01 s
