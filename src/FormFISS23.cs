@@ -463,6 +463,8 @@ namespace FI
 		{
 			query_total(now_page);
 			f_efGrid1_Subtotal();
+			// Closing the dialog before ShowDialog has shown it disposes it, so wait until it is up.
+			while(!fb.Visible) Thread.Sleep(10);
 			fb.Close();
 			fb.progressBar1.Value=0;
 		}
