@@ -1,5 +1,5 @@
 -- 结齐单核销查询: the slips of a company with their total and written-off amounts;
--- cancel_status N = not fully written off, Y = fully written off, ALL = both
+-- cancel_status N = not fully written off, Y = fully written off, ALL = both; three_ready_date is a month (yyyyMM)
 select * from (
 select s.company_cname, s.account_group_cname_abbr account_group_cname, s.group_cname, s.settle_user_cname,
        s.three_ready_no, s.prod_cname, s.settle_wt, to_char(s.three_ready_date, 'YYYYMMDD') three_ready_date, s.receive_usage_desc,
@@ -10,7 +10,7 @@ select s.company_cname, s.account_group_cname_abbr account_group_cname, s.group_
    and (:account_group is null or s.account_group = :account_group)
    and (:group_code is null or s.group_code = :group_code)
    and (:settle_user_code is null or s.settle_user_code = :settle_user_code)
-   and (:three_ready_date is null or s.three_ready_date = :three_ready_date)
+   and (:three_ready_date is null or to_char(s.three_ready_date, 'YYYYMM') = :three_ready_date)
 ) t
  where :cancel_status = 'ALL'
     or (:cancel_status = 'Y' and sum_paper_apport_amt >= sum_settle_amt)
