@@ -78,7 +78,7 @@ namespace EI
 					else reply.sys_info.flag = Execute(sql, 1) > 0 ? 3 : 0;
 					return;
 				}
-				string file = Path.Combine(Path.GetDirectoryName(typeof(EITuxedo).Assembly.Location), "services", service + ".sql");
+				string file = Path.Combine(Path.GetDirectoryName(new Uri(typeof(EITuxedo).Assembly.CodeBase).LocalPath), "services", service + ".sql");
 				if (!Regex.IsMatch(service, @"^\w+$") || !File.Exists(file)) throw new ServiceException("服务[" + service + "]不存在");
 				foreach (string statement in Split(File.ReadAllText(file, Encoding.UTF8)))
 				{
