@@ -70,12 +70,12 @@ namespace FI.Tests
 			throw new Exception(value + " not in " + col);
 		}
 
-		/// <summary>a mouse click on a cell, or on its "..." button</summary>
-		static void Click(EFGrid g, int row, string col, bool button = false)
+		/// <summary>a mouse click on a cell (ticks a choice box)</summary>
+		static void Click(EFGrid g, int row, string col)
 		{
 			g.Select(row, g.Cols[col].Index);
 			Rectangle rc = g.RectangleToClient(EFFunction.EFGetRectangle(g, row, g.Cols[col].Index));
-			Raise(g, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, button ? rc.Right - 5 : rc.Left + 5, rc.Top + rc.Height / 2, 0));
+			Raise(g, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, rc.Left + 5, rc.Top + rc.Height / 2, 0));
 		}
 
 		/// <summary>selects the row's cell and clicks or double-clicks it</summary>
@@ -98,9 +98,9 @@ namespace FI.Tests
 			TestKit.Press(form, "F3");
 			int row = g.Rows.Count - 1;
 			PickText("T3P03");
-			Click(g, row, "product_code", true);
+			TestKit.CellButton(g, row, g.Cols["product_code"].Index);
 			TestKit.WhenOpen<FormFIAAT3>(f => Choose(Grid(f, "efGrid5"), RowOf(Grid(f, "efGrid5"), "account_title_code", "T3112201"), "account_title_code"));
-			Click(g, row, "account_title_code", true);
+			TestKit.CellButton(g, row, g.Cols["account_title_code"].Index);
 			return row;
 		}
 
@@ -130,7 +130,7 @@ namespace FI.Tests
 			EFGrid g = Grid(form);
 			int row = NewRowWithTitle(form);
 			PickText("CAA80T1");
-			Click(g, row, "CATEGORY_CODE", true);
+			TestKit.CellButton(g, row, g.Cols["CATEGORY_CODE"].Index);
 			TestKit.Press(form, "确认");
 			Assert.Equal("新增成功！", form.EFMsgInfo);
 			Assert.False(TestKit.Holding(form));
@@ -148,7 +148,7 @@ namespace FI.Tests
 			TestKit.Press(form, "确认");
 			Assert.Equal("第" + row + "行，产副品代码不为空，且长度为5位！", form.EFMsgInfo);
 			PickText("T3P03");
-			Click(g, row, "product_code", true);
+			TestKit.CellButton(g, row, g.Cols["product_code"].Index);
 			TestKit.Press(form, "确认");
 			Assert.Equal("第" + row + "行，会计科目代码不为空", form.EFMsgInfo);
 			Assert.True(TestKit.Holding(form));
@@ -168,7 +168,7 @@ namespace FI.Tests
 			int row = RowOf(g, "product_code", "T3P02");
 			Click(g, row, "check_option");
 			PickText("T3P03");
-			Click(g, row, "product_code", true);
+			TestKit.CellButton(g, row, g.Cols["product_code"].Index);
 			TestKit.Press(form, "确认");
 			Assert.Equal("修改成功！", form.EFMsgInfo);
 			Assert.Equal("T3P01,T3P03:T36001", TestKit.Scalar("select concat(group_concat(product_code order by product_code), ':', max(case when product_code = 'T3P03' then account_title_code end)) from tfiss13 where account_group = 'T3AG'"));
@@ -211,7 +211,7 @@ namespace FI.Tests
 				tree.SelectedNode = top.Nodes[0];
 				Raise(tree, "OnDoubleClick", EventArgs.Empty);
 			});
-			Click(g, row, "account_title_code", true);
+			TestKit.CellButton(g, row, g.Cols["account_title_code"].Index);
 			Assert.Equal(1, listed);
 			Assert.Equal("T3112201", g[row, "account_title_code"]);
 			Assert.Equal("应收账款-货款", g[row, "account_title_cname"]);
@@ -245,7 +245,7 @@ namespace FI.Tests
 				Assert.Equal("T3U02 T3E01 T3J02 T3PO1", string.Join(" ", Enumerable.Range(1, 4).Select(r => types[r, "id_code"])));
 				TestKit.Press(f, "efButton1");
 			});
-			Click(g, row, "id_code_type", true);
+			TestKit.CellButton(g, row, g.Cols["id_code_type"].Index);
 			Assert.True(images);
 			Assert.Equal("HKH HYG HGC HHT", g[row, "id_code_type"]);
 			Assert.Equal("客户 员工 项目 合同", g[row, "id_code_type_desc"]);
@@ -279,7 +279,7 @@ namespace FI.Tests
 				Choose(codes, RowOf(codes, "re_code", "R02"), "re_code");
 				TestKit.Press(f, "efButton1");
 			});
-			Click(g, row, "re_code_type", true);
+			TestKit.CellButton(g, row, g.Cols["re_code_type"].Index);
 			Assert.Equal("CXL T3R", g[row, "re_code_type"]);
 			Assert.Equal("类别 参号三", g[row, "re_code_type_desc"]);
 			Assert.Equal("T3X R02", g[row, "RE_CODE"]);
