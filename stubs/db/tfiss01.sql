@@ -48,5 +48,10 @@ create table if not exists tfiss01 (
   cnsg_user_cname varchar(100),
   paper_drew_type varchar(1),
   drew_mode varchar(1),
-  three_ready_kind varchar(20)
+  three_ready_kind varchar(20),
+  rebate_reason_desc varchar(60),
+  sale_mode varchar(10),
+  sale_mode_name varchar(60),
+  orga_order_user_code varchar(20),
+  orga_order_user_cname varchar(100)
 );
