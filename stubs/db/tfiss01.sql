@@ -21,6 +21,7 @@ create table if not exists tfiss01 (
   thick decimal(18,3),
   scale_flag varchar(1),
   area_desc varchar(20),
+  region_desc varchar(20),
   sale_price decimal(18,2),
   act_settle_price decimal(18,6),
   tax_rate decimal(8,2),
