@@ -19,6 +19,7 @@ create table if not exists tfiss03 (
   wt_unit varchar(10),
   sale_price decimal(18,6),
   tax_rate decimal(8,2),
+  act_settle_price decimal(18,6),
   settle_wt decimal(18,3),
   settle_amt decimal(18,2),
   settle_tax_amt decimal(18,2),
