@@ -343,7 +343,7 @@ namespace FI
 			this.efButton1.TabIndex = 1;
 			this.efButton1.TabStop = false;
 			this.efButton1.Text = "打 印";
-			this.efButton1.Visible = false;
+			this.efButton1.Visible = true;
 			this.efButton1.Click += new System.EventHandler(this.efButton1_Click);
 			// 
 			// ef_settle_date_e
@@ -463,6 +463,8 @@ namespace FI
 		{
 			query_total(now_page);
 			f_efGrid1_Subtotal();
+			// Closing the dialog before ShowDialog has shown it disposes it, so wait until it is up.
+			while(!fb.Visible) Thread.Sleep(10);
 			fb.Close();
 			fb.progressBar1.Value=0;
 		}

@@ -21,6 +21,7 @@ create table if not exists tfiss01 (
   thick decimal(18,3),
   scale_flag varchar(1),
   area_desc varchar(20),
+  region_desc varchar(20),
   sale_price decimal(18,2),
   act_settle_price decimal(18,6),
   tax_rate decimal(8,2),
@@ -59,5 +60,13 @@ create table if not exists tfiss01 (
   cnsg_user_cname varchar(100),
   paper_drew_type varchar(1),
   drew_mode varchar(1),
-  three_ready_kind varchar(20)
+  three_ready_kind varchar(20),
+  rebate_reason_desc varchar(60),
+  sale_mode varchar(10),
+  sale_mode_name varchar(60),
+  orga_order_user_code varchar(20),
+  orga_order_user_cname varchar(100),
+  carry_user_name varchar(100),
+  proc_flag varchar(1),
+  fina_proc_person varchar(60)
 );

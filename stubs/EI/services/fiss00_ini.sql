@@ -21,6 +21,28 @@ when :ini_flag = '1' then select three_ready_no from tfiss01
    and (:account_group is null or account_group = :account_group)
    and (:group_code is null or group_code = :group_code)
  order by three_ready_no;
+-- 10 修正清单: proforma invoices that correction (XZ) slips point at
+when :ini_flag = '10' then select distinct t.formate_invoice_no, t.contract_no, t.order_no
+  from tfiss03 t
+ where t.company_code = :company_code
+   and t.account_group = nvl(:account_group, t.account_group)
+   and t.group_code = nvl(:group_code, t.group_code)
+   and t.formate_invoice_no in (select rebate_reason_desc from tfiss01
+                                 where substr(three_ready_no, 1, 2) = 'XZ')
+ order by t.formate_invoice_no;
+-- 2 形式发票号: the proforma invoices of a company, account group and group
+when :ini_flag = '2' then select distinct formate_invoice_no from tfiss03
+ where company_code = :company_code
+   and (:account_group is null or account_group = :account_group)
+   and (:group_code is null or group_code = :group_code)
+   and formate_invoice_no is not null
+ order by formate_invoice_no;
+-- 4 发票号: the company's invoice numbers
+when :ini_flag = '4' then select distinct invoice_no from tfiss03
+ where company_code = :company_code
+   and invoice_no is not null
+   and nvl(can_flag, '0') = '0'
+ order by invoice_no;
 -- 3 人工结齐单: manual slips of a company, account group and group (tabpage1 RG..., tabpage2 JW...)
 when :ini_flag = '3' then select three_ready_no from tfiss01
  where company_code = :company_code
