@@ -14,7 +14,7 @@ namespace FI.Tests
 		private static void Seed()
 		{
 			Sql("delete from tfiss01 where account_group = 'I6AG';\n" +
-				"delete from tepes01 where user_ename = 'fi01' and can_oper_company_code = 'BSTBAAAA' and can_oper_account_group = 'AAAA';\n" +
+				"delete from tepes01 where user_ename = 'fi01';\n" +
 				"insert into tepes01 values ('fi01', 'BSTBAAAA', 'BSTBAAAA', '宝钢股份', 'AAAA', '全部组别');\n" +
 				"delete from tfiaa00 where account_group = 'I6AG';\n" +
 				"insert into tfiaa00 (company_code, company_cname_abbr, account_group, account_group_cname_abbr) values ('BSTBAAAA', '宝钢股份', 'I6AG', '六组');\n" +
