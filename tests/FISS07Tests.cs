@@ -15,9 +15,9 @@ namespace FI.Tests
 		{
 			Sql("delete from tfiss01 where account_group = 'I6AG';\n" +
 				"delete from tepes01 where user_ename = 'fi01';\n" +
-				"insert into tepes01 values ('fi01', 'BSTBAAAA', 'BSTBAAAA', '宝钢股份', 'AAAA', '全部组别');\n" +
+				"insert into tepes01 values ('fi01', 'BSTBAAAA', 'BSTBAAAA', '股份公司', 'AAAA', '全部组别');\n" +
 				"delete from tfiaa00 where account_group = 'I6AG';\n" +
-				"insert into tfiaa00 (company_code, company_cname_abbr, account_group, account_group_cname_abbr) values ('BSTBAAAA', '宝钢股份', 'I6AG', '六组');\n" +
+				"insert into tfiaa00 (company_code, company_cname_abbr, account_group, account_group_cname_abbr) values ('BSTBAAAA', '股份公司', 'I6AG', '六组');\n" +
 				"delete from tsosoz3 where orga_code = 'I6G1';\n" +
 				"insert into tsosoz3 (orga_code, company_code, account_group) values ('I6G1', 'BSTBAAAA', 'I6AG');\n" +
 				"delete from tsosu05 where orga_code = 'I6G1';\n" +
@@ -193,7 +193,7 @@ namespace FI.Tests
 		{
 			Seed();
 			EIInfo row = new EIInfo();
-			string[] cols = { "group_code", "I6G1", "group_cname", "六组机构一", "company_code", "BSTBAAAA", "company_cname", "宝钢股份",
+			string[] cols = { "group_code", "I6G1", "group_cname", "六组机构一", "company_code", "BSTBAAAA", "company_cname", "股份公司",
 				"account_group", "I6AG", "account_group_cname_abbr", "六组", "settle_user_code", "I6U1", "settle_user_cname", "六号用户一",
 				"prod_code", "Z", "prod_cname", "价外补差" };
 			for (int i = 0; i < cols.Length; i += 2)

@@ -17,9 +17,9 @@ namespace FI.Tests
 		static void Seed()
 		{
 			TestKit.Sql("delete from tepes01 where user_ename = 'fi01';\n" +
-				"insert into tepes01 (user_ename, company_code, can_oper_company_code, can_oper_company_cname_abbr, can_oper_account_group, can_oper_account_group_abbr) values ('fi01', 'BSTBAAAA', 'BSTBAAAA', '宝钢股份', 'AAAA', '全部');\n" +
+				"insert into tepes01 (user_ename, company_code, can_oper_company_code, can_oper_company_cname_abbr, can_oper_account_group, can_oper_account_group_abbr) values ('fi01', 'BSTBAAAA', 'BSTBAAAA', '股份公司', 'AAAA', '全部');\n" +
 				"delete from tfiaa00 where account_group = 'T3AG';\n" +
-				"insert into tfiaa00 (company_code, company_cname_abbr, account_group, account_group_cname_abbr) values ('BSTBAAAA', '宝钢股份', 'T3AG', '测试三组');\n" +
+				"insert into tfiaa00 (company_code, company_cname_abbr, account_group, account_group_cname_abbr) values ('BSTBAAAA', '股份公司', 'T3AG', '测试三组');\n" +
 				"delete from tacait1 where account_group = 'T3AG';\n" +
 				"insert into tacait1 (company_code, account_group, year, product_code, product_code_cname) values ('BSTBAAAA', 'T3AG', @p0, 'T3P01', '热轧板'), ('BSTBAAAA', 'T3AG', @p0, 'T3P02', '冷轧板'), ('BSTBAAAA', 'T3AG', @p0, 'T3P03', '镀锌板');\n" +
 				"delete from tfiap02 where category_code in ('CAA80T1', 'T3X');\n" +

@@ -17,7 +17,7 @@ namespace FI.Tests
 			Sql("delete from tfisa07 where operator_code = 'fi01' and group_code in ('I9GRP1', 'I9GRP2');\n" +
 				"insert into tfisa07 (operator_code, group_code, group_cname) values ('fi01', 'I9GRP1', '九部'), ('fi01', 'I9GRP2', '九部二');\n" +
 				"delete from tfiaa00 where company_code = 'BSTBAAAA' and account_group = 'I9AG';\n" +
-				"insert into tfiaa00 (company_code, company_cname_abbr, account_group, account_group_cname_abbr) values ('BSTBAAAA', '宝钢股份', 'I9AG', '九组')");
+				"insert into tfiaa00 (company_code, company_cname_abbr, account_group, account_group_cname_abbr) values ('BSTBAAAA', '股份公司', 'I9AG', '九组')");
 		}
 
 		/// <summary>settled slips of November and December 2026 (one not settled)</summary>
@@ -39,9 +39,9 @@ namespace FI.Tests
 			SeedGroups();
 			Sql("delete from tfiss11 where account_group = 'I9AG';\n" +
 				"insert into tfiss11 (stat_mon, company_code, company_cname, company_cname_abbr, account_group, account_group_cname, group_code, group_cname, prod_code, prod_cname, spec, curr_settle_wt, curr_sale_amt, tota_settle_wt, tota_sale_amt) values " +
-				"('202612', 'BSTBAAAA', '宝钢股份', @p0, 'I9AG', '九组', 'I9GRP1', '九部', '1A', '热轧板', 'a', 1, 100, 1, 100), " +
-				"('202612', 'BSTBAAAA', '宝钢股份', @p0, 'I9AG', '九组', 'I9GRP1', '九部', '1B', '冷轧板', 'b', 2, 200, 2, 200), " +
-				"('202612', 'BSTBAAAA', '宝钢股份', @p0, 'I9AG', '九组', 'I9GRP2', '九部二', '1A', '热轧板', 'c', 1, 50, 3, 150)", kind);
+				"('202612', 'BSTBAAAA', '股份公司', @p0, 'I9AG', '九组', 'I9GRP1', '九部', '1A', '热轧板', 'a', 1, 100, 1, 100), " +
+				"('202612', 'BSTBAAAA', '股份公司', @p0, 'I9AG', '九组', 'I9GRP1', '九部', '1B', '冷轧板', 'b', 2, 200, 2, 200), " +
+				"('202612', 'BSTBAAAA', '股份公司', @p0, 'I9AG', '九组', 'I9GRP2', '九部二', '1A', '热轧板', 'c', 1, 50, 3, 150)", kind);
 		}
 
 		private static EFForm Open()

@@ -1,4 +1,4 @@
-// Stand-in for the EasyFlow host framework: its input controls, thin layers over the Windows Forms ones.
+// Stand-in for the EF client framework that hosts the screens: its input controls, thin layers over the Windows Forms ones.
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for the EasyFlow host framework: the screen base classes with the function-key bar and the message line.
+// Stand-in for the EF client framework that hosts the screens: the screen base classes with the function-key bar and the message line.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for the EasyFlow host framework: its grid, the C1 grid with a choice column (check_option) and row/column counts.
+// Stand-in for the EF client framework that hosts the screens: its grid, the C1 grid with a choice column (check_option) and row/column counts.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

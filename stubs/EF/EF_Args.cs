@@ -1,4 +1,4 @@
-// Stand-in for the EasyFlow host framework: the argument of the function-key events and the host's global slots.
+// Stand-in for the EF client framework that hosts the screens: the argument of the function-key events and the host's global slots.
 namespace EF
 {
 	public class EF_Args
