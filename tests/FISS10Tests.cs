@@ -43,7 +43,7 @@ namespace FI.Tests
 			TestKit.Key(form, "F9");
 			Assert.EndsWith("当前为第 1 页", form.EFMsgInfo);
 
-			ClickCellButton(grid, 1, "three_ready_no");
+			TestKit.CellButton(grid, 1, "three_ready_no");
 			EFGrid mats = TestKit.Find<EFGrid>(form, "efGrid2");
 			Assert.Equal("找到2条结齐单[T7A00001]对应的结齐材料信息", form.EFMsgInfo);
 			Assert.Equal("M1", mats[1, "MAT_NO"]);
@@ -73,19 +73,6 @@ namespace FI.Tests
 				Assert.Equal("T7A00022", sheet.GetRow(22).GetCell(1).StringCellValue);
 			}
 			form.Close();
-		}
-
-		/// <summary>clicks the button of a cell as a user would: the cell first, then its button</summary>
-		private static void ClickCellButton(EFGrid grid, int row, string col)
-		{
-			int c = grid.Cols[col].Index;
-			grid.Select(row, c);
-			System.Drawing.Rectangle rc = (System.Drawing.Rectangle)typeof(C1.Win.C1FlexGrid.C1FlexGridBase)
-				.GetMethod("GetCellRect", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-				.Invoke(grid, new object[] { row, c });
-			typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-				.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, rc.Right - 3, rc.Top + rc.Height / 2, 0) });
-			System.Windows.Forms.Application.DoEvents();
 		}
 	}
 }

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using EF;
@@ -30,33 +29,11 @@ namespace FI.Tests
 			return Find<EFGrid>(form, "efGrid1");
 		}
 
-		/// <summary>clicks the cell, then the button drawn at its right edge</summary>
-		public static void CellButton(EFGrid grid, int row, string col)
-		{
-			int c = grid.Cols[col].Index;
-			grid.Select(row, c);
-			Rectangle rc = (Rectangle)typeof(C1.Win.C1FlexGrid.C1FlexGridBase).GetMethod("GetCellRect", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(grid, new object[] { row, c });
-			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-				.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rc.Right - 6, rc.Top + rc.Height / 2, 0) });
-			Application.DoEvents();
-		}
-
 		/// <summary>double-clicks a row of a picker dialog's grid</summary>
 		public static void DoubleClick(EFGrid grid, int row)
 		{
 			grid.Select(row, grid.Cols.Fixed + 1);
 			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { System.EventArgs.Empty });
-		}
-
-		/// <summary>chooses the line of the next pick list whose first column is code</summary>
-		public static void PickCode(string code)
-		{
-			WhenOpen<PickListForm>(p =>
-			{
-				foreach (ListViewItem item in Find<ListView>(p, "list").Items)
-					if (item.Text == code) item.Selected = true;
-				Press(p, "确定");
-			});
 		}
 
 		/// <summary>chooses an item of the cell's drop list (its ComboList) as a user would</summary>
@@ -201,7 +178,7 @@ namespace FI.Tests
 		private static void AccountTitle(EFGrid grid, int row, int line)
 		{
 			WhenOpen<FormFIAAT3>(d => Maintenance.DoubleClick(Find<EFGrid>(d, "efGrid5"), line));
-			Maintenance.CellButton(grid, row, "account_title_code");
+			CellButton(grid, row, "account_title_code");
 		}
 
 		[Fact]
@@ -222,8 +199,8 @@ namespace FI.Tests
 			{
 				Press(form, "F3");
 				EFGrid grid = Maintenance.Grid(form);
-				Maintenance.PickCode("C3");
-				Maintenance.CellButton(grid, 1, "prod_code");
+				Pick("C3");
+				CellButton(grid, 1, "prod_code");
 				Assert.Equal("中厚板", grid[1, "prod_cname"]);
 				AccountTitle(grid, 1, 2);
 				Assert.Equal("I4002", grid[1, "account_title_code"]);
@@ -243,9 +220,9 @@ namespace FI.Tests
 				grid[2, "check_option"] = true;
 				AccountTitle(grid, 2, 1);
 				WhenOpen<FormFIAAT4>(d => Press(d, "efButton1"));
-				Maintenance.CellButton(grid, 2, "id_code_type");
+				CellButton(grid, 2, "id_code_type");
 				WhenOpen<FormFIAAT4>(d => Press(d, "efButton1"));
-				Maintenance.CellButton(grid, 2, "re_code_type");
+				CellButton(grid, 2, "re_code_type");
 				Press(form, "确认");
 				Assert.Equal("修改成功！", form.EFMsgInfo);
 				Assert.Equal("I4001 I4T 四号户号类型 I4C ***", Scalar("select concat_ws(' ', account_title_code, id_code_type, id_code_type_desc, re_code_type, re_code) from tfiss15 where company_code = 'I4COMPAN' and prod_code = 'B2'"));
@@ -299,7 +276,7 @@ namespace FI.Tests
 		{
 			using (EFForm form = Seeded())
 			{
-				Maintenance.PickCode("I4G1");
+				Pick("I4G1");
 				DropDown(Find<EFComboBox>(form, "ef_group_code"));
 				Assert.Equal("四号机构一", Find<EFTextBox>(form, "ef_group_cname").Text);
 				Press(form, "F2");
@@ -318,10 +295,10 @@ namespace FI.Tests
 				Press(form, "F3");
 				EFGrid grid = Maintenance.Grid(form);
 				int row = grid.EFRows - 1;
-				Maintenance.PickCode("I4G2");
-				Maintenance.CellButton(grid, row, "GROUP_CODE");
-				Maintenance.PickCode("I4G1");
-				Maintenance.CellButton(grid, row, "settle_group_code");
+				Pick("I4G2");
+				CellButton(grid, row, "GROUP_CODE");
+				Pick("I4G1");
+				CellButton(grid, row, "settle_group_code");
 				grid[row, "OPERATOR_CODE"] = "I4OP9";
 				grid[row, "OPERATOR_NAME"] = "四号操作员九";
 				Maintenance.ChooseInCell(grid, row, "OPERATOR_AUTHORIT", "1--可增删改");
@@ -354,7 +331,7 @@ namespace FI.Tests
 		{
 			using (EFForm form = Seeded())
 			{
-				Maintenance.PickCode("I4G1");
+				Pick("I4G1");
 				DropDown(Find<EFComboBox>(form, "ef_group_code"));
 				Press(form, "F2");
 				Press(form, "F5");
@@ -415,10 +392,10 @@ namespace FI.Tests
 			{
 				Press(form, "F3");
 				EFGrid grid = Maintenance.Grid(form);
-				Maintenance.PickCode("C3");
-				Maintenance.CellButton(grid, 1, "prod_code");
-				Maintenance.PickCode("I4R2");
-				Maintenance.CellButton(grid, 1, "receive_usage_detl_code");
+				Pick("C3");
+				CellButton(grid, 1, "prod_code");
+				Pick("I4R2");
+				CellButton(grid, 1, "receive_usage_detl_code");
 				Press(form, "确认");
 				Assert.Equal("新增成功！", form.EFMsgInfo);
 				Assert.Equal("中厚板 四号细类二", Scalar("select concat_ws(' ', prod_cname, receive_usage_detl_desc) from tfiss22 where company_code = 'I4COMPAN' and prod_code = 'C3'"));
@@ -434,8 +411,8 @@ namespace FI.Tests
 				Press(form, "F4");
 				EFGrid grid = Maintenance.Grid(form);
 				grid[1, "check_option"] = true;
-				Maintenance.PickCode("I4R2");
-				Maintenance.CellButton(grid, 1, "receive_usage_detl_code");
+				Pick("I4R2");
+				CellButton(grid, 1, "receive_usage_detl_code");
 				Press(form, "确认");
 				Assert.Equal("修改成功！", form.EFMsgInfo);
 				Assert.Equal("I4R2", Scalar("select receive_usage_detl_code from tfiss22 where company_code = 'I4COMPAN' and prod_code = 'A1'"));

@@ -103,6 +103,12 @@ namespace FI.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>clicks the cell of the named column, then its button</summary>
+		public static void CellButton(EFGrid grid, int row, string col)
+		{
+			CellButton(grid, row, grid.Cols[col].Index);
+		}
+
 		/// <summary>runs act on the next modal window of type T (pick list, dialog, message box) once it is open</summary>
 		public static void WhenOpen<T>(Action<T> act) where T : Form
 		{
