@@ -25,11 +25,6 @@ namespace FI.Tests
 			return form;
 		}
 
-		private static string Msg(EFForm form)
-		{
-			return Find<Label>(form, "EFMsgInfoLine").Text;
-		}
-
 		[Fact]
 		public void F2_lists_the_slips_within_the_slip_numbers_picked()
 		{
@@ -37,7 +32,7 @@ namespace FI.Tests
 			{
 				Press(form, "F2");
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
-				Assert.Equal("查询成功！查询到的记录数共 2 页 22 行，每页 20 行，当前为第 1 页", Msg(form));
+				Assert.Equal("查询成功！查询到的记录数共 2 页 22 行，每页 20 行，当前为第 1 页", form.EFMsgInfo);
 				Assert.Equal("I5JQ0001", grid[1, "THREE_READY_NO"]);
 				Assert.Equal("否", grid[1, "AUDIT_FLAG"]);
 				Assert.Equal("是", grid[5, "AUDIT_FLAG"]);
@@ -48,7 +43,7 @@ namespace FI.Tests
 				DropDown(Find<ComboBox>(form, "ef_three_ready_no_to"));
 				Find<ComboBox>(form, "ef_contract_no").Text = "I5HY1";
 				Press(form, "F2");
-				Assert.Contains("共 1 页 1 行", Msg(form));
+				Assert.Contains("共 1 页 1 行", form.EFMsgInfo);
 				Assert.Equal("I5JQ0003", grid[1, "THREE_READY_NO"]);
 			}
 		}
@@ -60,14 +55,14 @@ namespace FI.Tests
 			{
 				Press(form, "F2");
 				Press(form, "F10");
-				Assert.EndsWith("当前为第 2 页", Msg(form));
+				Assert.EndsWith("当前为第 2 页", form.EFMsgInfo);
 				Assert.Equal("I5JQ0021", Find<EFGrid>(form, "efGrid1")[1, "THREE_READY_NO"]);
 				Press(form, "F9");
-				Assert.EndsWith("当前为第 1 页", Msg(form));
+				Assert.EndsWith("当前为第 1 页", form.EFMsgInfo);
 				Press(form, "F11");
-				Assert.EndsWith("当前为第 2 页", Msg(form));
+				Assert.EndsWith("当前为第 2 页", form.EFMsgInfo);
 				Press(form, "F8");
-				Assert.EndsWith("当前为第 1 页", Msg(form));
+				Assert.EndsWith("当前为第 1 页", form.EFMsgInfo);
 			}
 		}
 
@@ -79,7 +74,7 @@ namespace FI.Tests
 				Press(form, "F2");
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
 				CellButton(grid, 1, grid.Cols["THREE_READY_NO"].Index);
-				Assert.Equal("明细信息查询成功！", Msg(form));
+				Assert.Equal("明细信息查询成功！", form.EFMsgInfo);
 				Assert.True(Find<Control>(form, "efGroupBox3").Visible);
 				Assert.Equal("五号用户", Find<TextBox>(form, "ef_settle_user_cname").Text);
 				Assert.Equal("44,000.00", Find<TextBox>(form, "ef_settle_amt").Text);
@@ -114,11 +109,11 @@ namespace FI.Tests
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
 				grid[5, "check_option"] = true;
 				Key(form, "F3");
-				Assert.Equal("第5行，结齐单[I5JQ0005]已经被稽核了，无须再稽核.", Msg(form));
+				Assert.Equal("第5行，结齐单[I5JQ0005]已经被稽核了，无须再稽核.", form.EFMsgInfo);
 				grid[5, "check_option"] = false;
 				grid[4, "check_option"] = true;
 				Key(form, "F3");
-				Assert.Equal("第4行，结齐单[I5JQ0004]结算金额为0，无法稽核.", Msg(form));
+				Assert.Equal("第4行，结齐单[I5JQ0004]结算金额为0，无法稽核.", form.EFMsgInfo);
 				Assert.Equal("1", Scalar("select count(*) from tfiss01 where company_code = 'I5CO0001' and audit_flag = '1'"));
 			}
 		}

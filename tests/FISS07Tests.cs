@@ -57,8 +57,6 @@ namespace FI.Tests
 
 		private static void Set(Form form, string name, string text) { Find<Control>(form, name).Text = text; }
 
-		private static string Msg(Form form) { return Text(form, "EFMsgInfoLine"); }
-
 		private static string Row(string no)
 		{
 			string[] cols = { "settle_user_code", "order_no", "contract_no", "receive_usage_code", "prod_code", "settle_wt", "wt_unit", "settle_amt", "product_code" };
@@ -107,7 +105,7 @@ namespace FI.Tests
 				Set(form, "ef_group_code", "I6G1");
 				Choose(form, "ef_three_ready_no", "RGI60001");
 				Press(form, "F2");
-				Assert.Equal("查询成功！", Msg(form));
+				Assert.Equal("查询成功！", form.EFMsgInfo);
 				Assert.Equal("I6U1", Text(form, "ef_settle_user_code"));
 				Assert.Equal("1,130.00", Text(form, "ef_settle_total_amt"));
 				Press(form, "F4");
@@ -182,7 +180,7 @@ namespace FI.Tests
 			using (EFForm form = Start("FISS07"))
 			{
 				Key(form, "F3");
-				Assert.Equal("组别不能为空，请输入！", Msg(form));
+				Assert.Equal("组别不能为空，请输入！", form.EFMsgInfo);
 				Assert.True(Holding(form));
 				Assert.Null(Scalar("select max(three_ready_no) from tfiss01 where account_group = 'I6AG' and three_ready_no like 'RG%'"));
 			}

@@ -32,8 +32,6 @@ namespace FI.Tests
 			return form;
 		}
 
-		private static string Msg(Form form) { return Find<Label>(form, "EFMsgInfoLine").Text; }
-
 		private static string Page(Form form) { return Find<Control>(form, "ef_pagemsg").Text; }
 
 		[Fact]
@@ -43,7 +41,7 @@ namespace FI.Tests
 			using (EFForm form = Open(0))
 			{
 				Press(form, "F2");
-				Assert.Equal("查询成功!", Msg(form));
+				Assert.Equal("查询成功!", form.EFMsgInfo);
 				EFGrid grid = Find<EFGrid>(form, "efGrid2");
 				Assert.Equal(6, grid.Rows.Count);
 				Assert.Equal("RGI60001", grid[1, "three_ready_no"].ToString());
@@ -70,7 +68,7 @@ namespace FI.Tests
 				Assert.Equal("JWI60012", grid[5, "three_ready_no"].ToString());
 				Assert.Equal(50m, System.Convert.ToDecimal(grid[6, "rebate_amt"]));
 				Press(form, "efButton2");
-				Assert.Equal("已经到达尾页！", Msg(form));
+				Assert.Equal("已经到达尾页！", form.EFMsgInfo);
 				Press(form, "efButton3");
 				Assert.Contains("第1页", Page(form));
 				Press(form, "efButton4");

@@ -30,8 +30,6 @@ namespace FI.Tests
 			return form;
 		}
 
-		private static string Msg(Form form) { return Find<Label>(form, "EFMsgInfoLine").Text; }
-
 		[Fact]
 		public void F2_shows_the_contract_and_its_orders_and_refuses_a_short_number()
 		{
@@ -49,7 +47,7 @@ namespace FI.Tests
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
 				Assert.Equal(3, grid.Rows.Count);
 				Assert.Equal("I9O00012", grid[2, "order_no"].ToString());
-				Assert.Equal("查询到2条记录!", Msg(form));
+				Assert.Equal("查询到2条记录!", form.EFMsgInfo);
 			}
 		}
 
@@ -60,7 +58,7 @@ namespace FI.Tests
 			using (EFForm form = Query("I9C0001"))
 			{
 				Key(form, "F3");
-				Assert.Equal("强制结案成功!", Msg(form));
+				Assert.Equal("强制结案成功!", form.EFMsgInfo);
 				Assert.Equal("财务结案", Find<TextBox>(form, "ef_cont_stat_name").Text);
 				Assert.Equal("8", Scalar("select cont_stat_code from tfiso01 where contract_no = 'I9C0001'"));
 				Assert.Equal("财务结案", Find<EFGrid>(form, "efGrid1")[1, "ORDER_STATUS_NAME"].ToString());
@@ -74,7 +72,7 @@ namespace FI.Tests
 			using (EFForm form = Query("I9C0002"))
 			{
 				Key(form, "F4");
-				Assert.Equal("解除强制结案成功!", Msg(form));
+				Assert.Equal("解除强制结案成功!", form.EFMsgInfo);
 				Assert.Equal("7", Scalar("select cont_stat_code from tfiso01 where contract_no = 'I9C0002'"));
 				Assert.Equal("业务结案", Find<TextBox>(form, "ef_cont_stat_name").Text);
 			}

@@ -67,7 +67,7 @@ namespace FI.Tests
 				TickBoth(form);
 				Press(form, "F3");
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
-				Assert.Equal("查询成功：共有3记录！", Find<Label>(form, "EFMsgInfoLine").Text);
+				Assert.Equal("查询成功：共有3记录！", form.EFMsgInfo);
 				Assert.Equal("I5JR1", grid[1, "three_ready_no"]);
 				Assert.Equal("I5JR2", grid[2, "three_ready_no"]);
 				Assert.Equal("I5JR3", grid[4, "three_ready_no"]);
@@ -80,7 +80,7 @@ namespace FI.Tests
 			using (EFForm form = Open())
 			{
 				Press(form, "F4");
-				Assert.Equal("没有选择数据", Find<Label>(form, "EFMsgInfoLine").Text);
+				Assert.Equal("没有选择数据", form.EFMsgInfo);
 				TickBoth(form);
 				DataTable list = Report<FormFISSR01>(form, "F4");
 				Assert.Equal(2, list.Rows.Count);

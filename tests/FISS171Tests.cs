@@ -49,7 +49,7 @@ namespace FI.Tests
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
 				Assert.Equal(5, grid.Rows.Count);
 				Assert.Equal("350", Convert.ToDecimal(grid[4, "CURR_SALE_AMT"]).ToString("0.##"));
-				Assert.Equal("查询到3条记录!", Find<Label>(form, "EFMsgInfoLine").Text);
+				Assert.Equal("查询到3条记录!", form.EFMsgInfo);
 			}
 		}
 	}

@@ -53,8 +53,6 @@ namespace FI.Tests
 			return form;
 		}
 
-		private static string Msg(Form form) { return Find<Label>(form, "EFMsgInfoLine").Text; }
-
 		private static string Num(object v) { return Convert.ToDecimal(v).ToString("0.##"); }
 
 		[Fact]
@@ -71,7 +69,7 @@ namespace FI.Tests
 				Assert.Equal("17", Num(grid[1, "TOTA_SETTLE_WT"]));
 				Assert.Equal("1071.43", Num(grid[1, "CURR_AVG_PRICE"]));
 				Assert.Equal("九组", grid[1, "account_group_cname"].ToString());
-				Assert.Equal("查询到2条记录!", Msg(form));
+				Assert.Equal("查询到2条记录!", form.EFMsgInfo);
 			}
 		}
 
@@ -87,7 +85,7 @@ namespace FI.Tests
 				Assert.Equal(6, grid.Rows.Count);
 				Assert.Equal("300", Num(grid[3, "CURR_SALE_AMT"]));
 				Assert.Equal("50", Num(grid[5, "CURR_SALE_AMT"]));
-				Assert.Equal("查询到3条记录!", Msg(form));
+				Assert.Equal("查询到3条记录!", form.EFMsgInfo);
 			}
 		}
 
@@ -102,7 +100,7 @@ namespace FI.Tests
 				Assert.False(remark.ReadOnly);
 				remark.Text = "十二月";
 				Press(form, "确认");
-				Assert.Equal("你已经输入备注信息，请打印！", Msg(form));
+				Assert.Equal("你已经输入备注信息，请打印！", form.EFMsgInfo);
 			}
 		}
 

@@ -33,7 +33,7 @@ namespace FI.Tests
 				Assert.Equal("4", grid[1, "SETTLE_WT_0"].ToString().TrimEnd('0').TrimEnd('.'));
 				Assert.Equal("合计", grid[3, "group_cname"].ToString());
 				Assert.Equal("13", grid[3, "SETTLE_WT_1"].ToString().TrimEnd('0').TrimEnd('.'));
-				Assert.Equal("查询到2条记录!", Find<Label>(form, "EFMsgInfoLine").Text);
+				Assert.Equal("查询到2条记录!", form.EFMsgInfo);
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace FI.Tests
 				Assert.False(remark.ReadOnly);
 				remark.Text = "十二月平衡";
 				Press(form, "确认");
-				Assert.Equal("你已经输入备注信息，请打印！", Find<Label>(form, "EFMsgInfoLine").Text);
+				Assert.Equal("你已经输入备注信息，请打印！", form.EFMsgInfo);
 			}
 		}
 	}
