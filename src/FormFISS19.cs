@@ -474,7 +474,6 @@ namespace FI
             ei_pub_view.SetColName(1, 2, "group_code");
             ei_pub_view.SetColVal(1, "group_code", ef_group_code.Text.ToString().Trim());
             EIInfo ei_rtn = EITuxedo.CallService("fiss19_inq", ei_pub_view);
-            efGrid1.EFUserRows = 0;
             if (ei_rtn.blk_info[0].Row > 0)
             {
                 ei_rtn.GetBlockVal(efGrid1);

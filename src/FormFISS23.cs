@@ -343,7 +343,7 @@ namespace FI
 			this.efButton1.TabIndex = 1;
 			this.efButton1.TabStop = false;
 			this.efButton1.Text = "打 印";
-			this.efButton1.Visible = true;
+			this.efButton1.Visible = false;
 			this.efButton1.Click += new System.EventHandler(this.efButton1_Click);
 			// 
 			// ef_settle_date_e

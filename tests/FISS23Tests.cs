@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using EF;
 using Xunit;
 
@@ -37,19 +36,6 @@ namespace FI.Tests
 			Assert.Equal(66m, Convert.ToDecimal(grid[area, "settle_wt"]));
 			Assert.Equal(6600m, Convert.ToDecimal(grid[area, "settle_amt"]));
 			Assert.Equal(100m, Convert.ToDecimal(grid[area, "settle_price"]));
-			form.Close();
-		}
-
-		[Fact]
-		public void PrintButtonLaysTheGridOutOnPages()
-		{
-			EFForm form = StartAndQuery();
-			string title = null;
-			TestKit.WhenOpen<Form>(f => { title = f.Text; f.Close(); });
-
-			TestKit.Press(form, "efButton1");
-
-			Assert.StartsWith("FlexTree - ", title);
 			form.Close();
 		}
 	}
