@@ -497,15 +497,19 @@ namespace FI
             {
                 if (EF_Args.common_parameter_7 == "1")
                 {
-                    // In mode "1", a cell that is still null throws here, so every id row needs a
-                    // value before confirm.
                     id_code_type.Append(efGrid1[i, "id_code_type"].ToString().Trim());
                     id_code_type.Append(" ");
                     id_code_type_desc.Append(efGrid1[i, "id_code_type_desc"].ToString().Trim());
                     id_code_type_desc.Append(" ");
-                    id_code.Append(efGrid1[i, "id_code"].ToString().Trim());
+                    if (efGrid1.GetDataDisplay(i, "id_code") != "")
+                        id_code.Append(efGrid1[i, "id_code"].ToString().Trim());
+                    else
+                        id_code.Append(" ");
                     id_code.Append(" ");
-                    id_code_desc.Append(efGrid1[i, "id_code_desc"].ToString().Trim());
+                    if (efGrid1.GetDataDisplay(i, "id_code_desc") != "")
+                        id_code_desc.Append(efGrid1[i, "id_code_desc"].ToString().Trim());
+                    else
+                        id_code_desc.Append(" ");
                     id_code_desc.Append(" ");
                 }
                 if (EF_Args.common_parameter_7 == "2")

@@ -815,7 +815,7 @@ namespace FI
 		private void FormFISS11_EF_DO_F3(object sender, EF.EF_Args e)
 		{
 
-			if (efGrid2.EFChoiceCount<0)
+			if (efGrid2.EFChoiceCount<=0)
 				System.Windows.Forms.MessageBox.Show("请选择要查看的发票号");
 				else
 			{

@@ -585,7 +585,7 @@ namespace FI
 					this.efGrid1[i,"check_option"]=false;
 				if ((bool)this.efGrid1[i,"check_option"])
 				{		
-					if (Convert.ToString(this.efGrid1[i,"product_code"]).Trim()=="" && Convert.ToString(this.efGrid1[i,"product_code"]).Length!=5)
+					if (Convert.ToString(this.efGrid1[i,"product_code"]).Trim()=="" || Convert.ToString(this.efGrid1[i,"product_code"]).Length!=5)
 					{
 						this.EFMsgInfo="第"+i.ToString()+"行，产副品代码不为空，且长度为5位！";
 						i_flag=1;

@@ -549,9 +549,9 @@ namespace FI
 			//组别
 			this.ef_company_code.Tag="1";
 			this.ef_company_cname.Tag="1";
-			// Changing the account set or group clears the data area, so rows loaded for the
-			// previous selection cannot be saved against the new one.
-			Class_ini.clear(this.efGroupBox1);
+			// Changing the account set or group clears the query fields whose Tag is not "1", so
+			// a group of the previous account set is not queried with the new one.
+			Class_ini.clear(this.efGroupBox2);
 			if(this.ef_company_code.Text.ToString().Trim().Length==0)
 			{
 				this.EFMsgInfo="请先选择可操作帐套！";
@@ -571,7 +571,7 @@ namespace FI
 			//帐套
 			this.ef_account_group.Tag="0";
 			this.ef_account_group_cname.Tag="0";
-			Class_ini.clear(this.efGroupBox1);
+			Class_ini.clear(this.efGroupBox2);
 			Class_ini.可操作帐套(c_company_code,EF.EF_Args.formUserId,this.ef_company_code,this.ef_company_cname);
 		}
 

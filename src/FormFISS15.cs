@@ -556,7 +556,7 @@ namespace FI
 		{
 			ef_company_code.Tag = "1";  //公司
 			ef_company_cname.Tag = "1"; //公司名称 
-			Class_ini.clear(efGroupBox1);
+			Class_ini.clear(efGroupBox2);
 			if (ef_company_code.Text.ToString().Trim().Length == 0)
 			{
 				EFMsgInfo = "请先选择可操作帐套！";
@@ -569,7 +569,7 @@ namespace FI
 		{
 			ef_account_group.Tag = "0";  //组别
 			ef_account_group_cname.Tag = "0"; //组别名称
-			Class_ini.clear(efGroupBox1);
+			Class_ini.clear(efGroupBox2);
 			Class_ini.可操作帐套(c_company_code,EF.EF_Args.formUserId,ef_company_code,  ef_company_cname);
 		}
 		#endregion

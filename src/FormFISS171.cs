@@ -538,6 +538,7 @@ namespace FI
 			else
 			{
 				efGrid1.EFUserRows = 0;
+				efGrid2.EFUserRows = 0;
 				this.EFMsgInfo = "没有查询到记录！sqlcode="+ei_out.sys_info.sqlcode;
 			}
 		}

@@ -1284,7 +1284,7 @@ namespace FI
 			ef_account_group_1.Tag="1";
 			ef_account_group_cname.Tag="1";
 
-			Class_ini.clear(this.efGroupBox4);
+			Class_ini.clear(this.efGroupBox3);
 			EFMsgInfo=Class_ini.可操作机构(ef_company_code_1.Text.Trim(),ef_account_group_1.Text.Trim(),EF.EF_Args.formUserId,ef_group_code_1,ef_group_cname_1);
 		}
 
@@ -1295,7 +1295,7 @@ namespace FI
 			ef_account_group_1.Tag="0";
 			ef_account_group_cname.Tag="0";
 
-			Class_ini.clear(this.efGroupBox4);
+			Class_ini.clear(this.efGroupBox3);
 			Class_ini.可操作帐套(c_company_code,c_formuserid,ef_company_code_1,ef_company_cname_1);
 		}
 
@@ -1306,7 +1306,7 @@ namespace FI
 			ef_group_code_1.Tag="0";
 			ef_group_cname_1.Tag="0";
 
-			Class_ini.clear(this.efGroupBox4);
+			Class_ini.clear(this.efGroupBox3);
 			if(ef_company_code_1.Text.ToString().Trim().Length==0)
 			{
 				EFMsgInfo="请先选择可操作帐套！";

@@ -65,11 +65,7 @@ namespace FI.Tests
 		{
 			EFForm form = Seed();
 			EFComboBox invoice = TestKit.Find<EFComboBox>(form, "ef_invoice_no");
-			TestKit.WhenOpen<PickListForm>(p =>
-			{
-				TestKit.Find<ListView>(p, "list").Items.Cast<ListViewItem>().First(i => i.Text == "T7INV2").Selected = true;
-				TestKit.Press(p, "确定");
-			});
+			TestKit.Pick("T7INV2");
 			TestKit.DropDown(invoice);
 			Assert.Equal("T7INV2", invoice.Text);
 

@@ -47,12 +47,6 @@ namespace FI.Tests
 				"(@p0, to_char(sysdate, 'YYYYMMDD'), '4', '0', 'BSTBAAAA', 'I6AG', 'I6G1', 'I6U1', '六号用户一', '2', '61', @p1, '品种', 113, 13, 10, '吨', 1000, 130, 1130, 0, 'I61')", no, kind);
 		}
 
-		private static void Choose(Form form, string box, string first)
-		{
-			Pick(first);
-			DropDown(Find<ComboBox>(form, box));
-		}
-
 		private static string Text(Form form, string name) { return Find<Control>(form, name).Text; }
 
 		private static void Set(Form form, string name, string text) { Find<Control>(form, name).Text = text; }

@@ -75,6 +75,20 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void F3_with_nothing_ticked_asks_for_an_invoice()
+		{
+			using (EFForm form = Open())
+			{
+				Press(form, "F2");
+				string text = null;
+				WhenMessageBox("OK", t => text = t);
+				Press(form, "F3");
+				Assert.NotNull(text);
+				Assert.Equal(0, Find<TabControl>(form, "efTabControl1").SelectedIndex);
+			}
+		}
+
+		[Fact]
 		public void F4_shows_the_invoice_list_of_the_ticked_invoices()
 		{
 			using (EFForm form = Open())

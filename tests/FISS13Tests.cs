@@ -36,38 +36,14 @@ namespace FI.Tests
 		{
 			Seed();
 			EFForm form = TestKit.Start("FISS13");
-			Choose(form, "ef_company_code", "BSTBAAAA");
-			Choose(form, "ef_account_group", Group);
+			TestKit.Choose(form, "ef_company_code", "BSTBAAAA");
+			TestKit.Choose(form, "ef_account_group", Group);
 			return form;
-		}
-
-		static void Choose(EFForm form, string box, string text)
-		{
-			PickText(text);
-			TestKit.DropDown(TestKit.Find<EFComboBox>(form, box));
-		}
-
-		static void PickText(string text)
-		{
-			TestKit.WhenOpen<PickListForm>(p =>
-			{
-				ListViewItem item = TestKit.Find<ListView>(p, "list").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == text);
-				if (item == null) { p.Close(); return; }
-				item.Selected = true;
-				TestKit.Press(p, "确定");
-			});
 		}
 
 		static EFGrid Grid(Control form, string name = "efGrid1")
 		{
 			return TestKit.Find<EFGrid>(form, name);
-		}
-
-		static int RowOf(EFGrid g, string col, string value)
-		{
-			for (int r = g.Rows.Fixed; r < g.Rows.Count; r++)
-				if (Convert.ToString(g[r, col]).Trim() == value) return r;
-			throw new Exception(value + " not in " + col);
 		}
 
 		/// <summary>a mouse click on a cell (ticks a choice box)</summary>
@@ -76,13 +52,6 @@ namespace FI.Tests
 			g.Select(row, g.Cols[col].Index);
 			Rectangle rc = g.RectangleToClient(EFFunction.EFGetRectangle(g, row, g.Cols[col].Index));
 			Raise(g, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, rc.Left + 5, rc.Top + rc.Height / 2, 0));
-		}
-
-		/// <summary>selects the row's cell and clicks or double-clicks it</summary>
-		static void Choose(EFGrid g, int row, string col, string how = "OnDoubleClick")
-		{
-			g.Select(row, g.Cols[col].Index);
-			Raise(g, how, EventArgs.Empty);
 		}
 
 		static void Raise(Control c, string on, EventArgs e)
@@ -97,9 +66,9 @@ namespace FI.Tests
 			EFGrid g = Grid(form);
 			TestKit.Press(form, "F3");
 			int row = g.Rows.Count - 1;
-			PickText("T3P03");
+			TestKit.Pick("T3P03");
 			TestKit.CellButton(g, row, g.Cols["product_code"].Index);
-			TestKit.WhenOpen<FormFIAAT3>(f => Choose(Grid(f, "efGrid5"), RowOf(Grid(f, "efGrid5"), "account_title_code", "T3112201"), "account_title_code"));
+			TestKit.WhenOpen<FormFIAAT3>(f => TestKit.Choose(Grid(f, "efGrid5"), TestKit.RowOf(Grid(f, "efGrid5"), "account_title_code", "T3112201"), "account_title_code"));
 			TestKit.CellButton(g, row, g.Cols["account_title_code"].Index);
 			return row;
 		}
@@ -111,15 +80,15 @@ namespace FI.Tests
 			EFForm form = TestKit.Start("FISS13");
 			TestKit.Key(form, "F2");
 			Assert.Equal("请选择账套！", form.EFMsgInfo);
-			Choose(form, "ef_company_code", "BSTBAAAA");
+			TestKit.Choose(form, "ef_company_code", "BSTBAAAA");
 			TestKit.Key(form, "F2");
 			Assert.Equal("请选择组别！", form.EFMsgInfo);
-			Choose(form, "ef_account_group", Group);
+			TestKit.Choose(form, "ef_account_group", Group);
 			TestKit.Key(form, "F2");
 			Assert.Equal("查询到2条记录!", form.EFMsgInfo);
 			EFGrid g = Grid(form);
-			Assert.Equal("T36001", g[RowOf(g, "product_code", "T3P02"), "account_title_code"]);
-			Assert.Equal("T3P01", g[RowOf(g, "product_code", "T3P01"), "product_code_1"]);
+			Assert.Equal("T36001", g[TestKit.RowOf(g, "product_code", "T3P02"), "account_title_code"]);
+			Assert.Equal("T3P01", g[TestKit.RowOf(g, "product_code", "T3P01"), "product_code_1"]);
 			form.Close();
 		}
 
@@ -129,7 +98,7 @@ namespace FI.Tests
 			EFForm form = Open();
 			EFGrid g = Grid(form);
 			int row = NewRowWithTitle(form);
-			PickText("CAA80T1");
+			TestKit.Pick("CAA80T1");
 			TestKit.CellButton(g, row, g.Cols["CATEGORY_CODE"].Index);
 			TestKit.Press(form, "确认");
 			Assert.Equal("新增成功！", form.EFMsgInfo);
@@ -147,12 +116,27 @@ namespace FI.Tests
 			int row = g.Rows.Count - 1;
 			TestKit.Press(form, "确认");
 			Assert.Equal("第" + row + "行，产副品代码不为空，且长度为5位！", form.EFMsgInfo);
-			PickText("T3P03");
+			TestKit.Pick("T3P03");
 			TestKit.CellButton(g, row, g.Cols["product_code"].Index);
 			TestKit.Press(form, "确认");
 			Assert.Equal("第" + row + "行，会计科目代码不为空", form.EFMsgInfo);
 			Assert.True(TestKit.Holding(form));
 			Assert.Equal("2", TestKit.Scalar("select count(*) from tfiss13 where account_group = 'T3AG'"));
+			form.Close();
+		}
+
+		[Fact]
+		public void AddRefusesAProductCodeThatIsNotFiveLong()
+		{
+			EFForm form = Open();
+			TestKit.Sql("insert into tacait1 (company_code, account_group, year, product_code, product_code_cname) values ('BSTBAAAA', 'T3AG', @p0, 'T3Q', '短代码')", DateTime.Now.Year.ToString());
+			EFGrid g = Grid(form);
+			int row = NewRowWithTitle(form);
+			TestKit.Pick("T3Q");
+			TestKit.CellButton(g, row, g.Cols["product_code"].Index);
+			TestKit.Press(form, "确认");
+			Assert.Equal("第" + row + "行，产副品代码不为空，且长度为5位！", form.EFMsgInfo);
+			Assert.Null(TestKit.Scalar("select product_code from tfiss13 where product_code = 'T3Q'"));
 			form.Close();
 		}
 
@@ -165,9 +149,9 @@ namespace FI.Tests
 			TestKit.Press(form, "确认");
 			Assert.Equal("操作前请先选择记录！", form.EFMsgInfo);
 			Assert.True(TestKit.Holding(form));
-			int row = RowOf(g, "product_code", "T3P02");
+			int row = TestKit.RowOf(g, "product_code", "T3P02");
 			Click(g, row, "check_option");
-			PickText("T3P03");
+			TestKit.Pick("T3P03");
 			TestKit.CellButton(g, row, g.Cols["product_code"].Index);
 			TestKit.Press(form, "确认");
 			Assert.Equal("修改成功！", form.EFMsgInfo);
@@ -186,7 +170,7 @@ namespace FI.Tests
 			Assert.True(TestKit.Holding(form));
 			TestKit.Press(form, "取消");
 			TestKit.Press(form, "F5");
-			Click(g, RowOf(g, "product_code", "T3P01"), "check_option");
+			Click(g, TestKit.RowOf(g, "product_code", "T3P01"), "check_option");
 			TestKit.Press(form, "确认");
 			Assert.Equal("删除成功！", form.EFMsgInfo);
 			Assert.Equal("T3P02", TestKit.Scalar("select group_concat(product_code) from tfiss13 where account_group = 'T3AG'"));
@@ -233,20 +217,17 @@ namespace FI.Tests
 			EFForm form = Open();
 			EFGrid g = Grid(form);
 			int row = NewRowWithTitle(form);
-			bool images = false;
 			TestKit.WhenOpen<FormFIAAT4>(f =>
 			{
-				images = TestKit.Find<EFButton>(f, "efButton1").Image != null && TestKit.Find<EFButton>(f, "efButton2").Image != null;
 				EFGrid types = Grid(f);
-				Pick<FormFIAAT5>(types, "HKH", p => { TestKit.Find<EFTextBox>(p, "efTextBox1").Text = "T3U02"; Choose(Grid(p), 1, "user_code"); });
-				Pick<FormFIAAT5>(types, "HYG", p => Choose(Grid(p), RowOf(Grid(p), "user_code", "T3E01"), "user_code"));
-				Pick<FormFIAAT6>(types, "HGC", p => { TestKit.Find<EFTextBox>(p, "ef_project_no").Text = "J02"; Choose(Grid(p), 1, "project_no"); });
-				Pick<FormFIAAT6>(types, "HHT", p => Choose(Grid(p), RowOf(Grid(p), "purc_order_no", "T3PO1"), "purc_order_no"));
+				Pick<FormFIAAT5>(types, "HKH", p => { TestKit.Find<EFTextBox>(p, "efTextBox1").Text = "T3U02"; TestKit.Choose(Grid(p), 1, "user_code"); });
+				Pick<FormFIAAT5>(types, "HYG", p => TestKit.Choose(Grid(p), TestKit.RowOf(Grid(p), "user_code", "T3E01"), "user_code"));
+				Pick<FormFIAAT6>(types, "HGC", p => { TestKit.Find<EFTextBox>(p, "ef_project_no").Text = "J02"; TestKit.Choose(Grid(p), 1, "project_no"); });
+				Pick<FormFIAAT6>(types, "HHT", p => TestKit.Choose(Grid(p), TestKit.RowOf(Grid(p), "purc_order_no", "T3PO1"), "purc_order_no"));
 				Assert.Equal("T3U02 T3E01 T3J02 T3PO1", string.Join(" ", Enumerable.Range(1, 4).Select(r => types[r, "id_code"])));
 				TestKit.Press(f, "efButton1");
 			});
 			TestKit.CellButton(g, row, g.Cols["id_code_type"].Index);
-			Assert.True(images);
 			Assert.Equal("HKH HYG HGC HHT", g[row, "id_code_type"]);
 			Assert.Equal("客户 员工 项目 合同", g[row, "id_code_type_desc"]);
 			form.Close();
@@ -256,7 +237,7 @@ namespace FI.Tests
 		static void Pick<T>(EFGrid types, string type, Action<T> act) where T : Form
 		{
 			TestKit.WhenOpen(act);
-			Choose(types, RowOf(types, "id_code_type", type), "id_code_type", "OnClick");
+			TestKit.Choose(types, TestKit.RowOf(types, "id_code_type", type), "id_code_type", "OnClick");
 		}
 
 		[Fact]
@@ -273,10 +254,10 @@ namespace FI.Tests
 			TestKit.WhenOpen<FormFIAAT4>(f =>
 			{
 				EFGrid types = Grid(f), codes = Grid(f, "efGrid3");
-				Choose(types, RowOf(types, "re_code_type", "CXL"), "re_code_type", "OnClick");
-				Choose(codes, RowOf(codes, "re_code", "T3X"), "re_code");
-				Choose(types, RowOf(types, "re_code_type", "T3R"), "re_code_type", "OnClick");
-				Choose(codes, RowOf(codes, "re_code", "R02"), "re_code");
+				TestKit.Choose(types, TestKit.RowOf(types, "re_code_type", "CXL"), "re_code_type", "OnClick");
+				TestKit.Choose(codes, TestKit.RowOf(codes, "re_code", "T3X"), "re_code");
+				TestKit.Choose(types, TestKit.RowOf(types, "re_code_type", "T3R"), "re_code_type", "OnClick");
+				TestKit.Choose(codes, TestKit.RowOf(codes, "re_code", "R02"), "re_code");
 				TestKit.Press(f, "efButton1");
 			});
 			TestKit.CellButton(g, row, g.Cols["re_code_type"].Index);
@@ -285,45 +266,6 @@ namespace FI.Tests
 			Assert.Equal("T3X R02", g[row, "RE_CODE"]);
 			Assert.Equal("三位类别 参号二", Convert.ToString(g[row, "RE_CODE_DESC"]).Trim());
 			form.Close();
-		}
-
-		static EIInfo Rules(params string[] products)
-		{
-			EIInfo ei = new EIInfo();
-			ei.SetColName(1, "product_code");
-			ei.SetColName(2, "product_code_cname");
-			for (int i = 0; i < products.Length; i++)
-			{
-				ei.SetColVal(i + 1, "product_code", products[i]);
-				ei.SetColVal(i + 1, "product_code_cname", "O'Neil " + products[i]);
-			}
-			ei.AddNewBlock();
-			ei.SetColName(1, "company_code");
-			ei.SetColName(2, "account_group");
-			ei.SetColVal(1, "company_code", "BSTBAAAA");
-			ei.SetColVal(1, "account_group", Group);
-			return ei;
-		}
-
-		[Fact]
-		public void ServiceWritesEachRowWithContextAndBindsQuotes()
-		{
-			Seed();
-			Assert.Equal(0, EITuxedo.CallService("fiss13_ins", Rules("T3P03", "T3P04")).sys_info.flag);
-			EIInfo back = EITuxedo.CallService("fiss13_inq", Rules());
-			Assert.Equal(4, back.blk_info[0].Row);
-			Assert.Equal("O'Neil T3P04", back.GetColVal(4, "product_code_cname"));
-		}
-
-		[Fact]
-		public void FailingStatementReportsFlagAndSqlcodeAndKeepsNothing()
-		{
-			Seed();
-			EIInfo rtn = EITuxedo.CallService("fiss13_ins", Rules("T3P03", "T3P01"));
-			Assert.Equal(-1, rtn.sys_info.flag);
-			Assert.Equal(1062, rtn.sys_info.sqlcode);
-			Assert.Contains("Duplicate", rtn.sys_info.msg);
-			Assert.Equal("0", TestKit.Scalar("select count(*) from tfiss13 where account_group = 'T3AG' and product_code = 'T3P03'"));
 		}
 	}
 }

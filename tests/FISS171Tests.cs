@@ -52,5 +52,23 @@ namespace FI.Tests
 				Assert.Equal("查询到3条记录!", form.EFMsgInfo);
 			}
 		}
+
+		[Fact]
+		public void F2_with_nothing_found_clears_the_spec_view()
+		{
+			FISS17Tests.SeedStats("3");
+			using (EFForm form = Open())
+			{
+				Find<RadioButton>(form, "efRadioButton2").Checked = true;
+				Press(form, "F2");
+				EFGrid grid = Find<EFGrid>(form, "efGrid2");
+				Assert.True(grid.Visible);
+				Assert.Equal(5, grid.Rows.Count);
+				Find<DateTimePicker>(form, "ef_stat_mon").Value = new DateTime(2026, 11, 1);
+				Press(form, "F2");
+				Assert.StartsWith("没有查询到记录！", form.EFMsgInfo);
+				Assert.Equal(1, grid.Rows.Count);
+			}
+		}
 	}
 }

@@ -21,7 +21,7 @@ namespace FI.Tests
 		}
 
 		/// <summary>settled slips of November and December 2026 (one not settled)</summary>
-		public static void SeedSlips()
+		internal static void SeedSlips()
 		{
 			SeedGroups();
 			Sql("delete from tfiss01 where account_group = 'I9AG';\n" +
@@ -34,7 +34,7 @@ namespace FI.Tests
 		}
 
 		/// <summary>three rows of December 2026 of table kind 1, 2 or 3</summary>
-		public static void SeedStats(string kind)
+		internal static void SeedStats(string kind)
 		{
 			SeedGroups();
 			Sql("delete from tfiss11 where account_group = 'I9AG';\n" +

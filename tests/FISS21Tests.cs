@@ -19,20 +19,9 @@ namespace FI.Tests
 				"delete from tfiss21 where user_code like 'K21U%';\n" +
 				"insert into tfiss21 (user_code, account_group) values ('K21U3', 'K21')");
 			EFForm form = TestKit.Start("FISS21");
-			WhenPickList("K21");
+			TestKit.Pick("K21");
 			TestKit.DropDown(TestKit.Find<EFComboBox>(form, "efComboBoxaccount_name"));
 			return form;
-		}
-
-		/// <summary>chooses the line of the next pick list whose first cell is text</summary>
-		static void WhenPickList(string text)
-		{
-			TestKit.WhenOpen<PickListForm>(p =>
-			{
-				ListView list = TestKit.Find<ListView>(p, "list");
-				list.Items.Cast<ListViewItem>().First(i => i.Text == text).Selected = true;
-				TestKit.Press(p, "确定");
-			});
 		}
 
 		static string[] Codes(EFGrid g)

@@ -38,9 +38,19 @@ namespace FI.Tests
 			return form;
 		}
 
-		static int RowOf(EFGrid g, string col, string value)
+		[Fact]
+		public void AnotherCompanyDropsTheGroup()
 		{
-			return Enumerable.Range(1, g.Rows.Count - 1).First(r => Convert.ToString(g[r, col]) == value);
+			TestKit.Sql("delete from tepes01 where user_ename = 'fi01';\n" +
+				"insert into tepes01 (user_ename, company_code, can_oper_company_code, can_oper_company_cname_abbr, can_oper_account_group, can_oper_account_group_abbr) values ('fi01', 'BSTBAAAA', 'K24COMPA', '二四公司', 'K4', '二四组'), ('fi01', 'BSTBAAAA', 'K25COMPA', '二五公司', 'K5', '二五组')");
+			EFForm form = TestKit.Start("FISS24");
+			TestKit.Choose(form, "ef_company_code_1", "K24COMPA");
+			TestKit.Choose(form, "ef_account_group_1", "K4");
+			Assert.Equal("二四组", TestKit.Find<EFTextBox>(form, "ef_account_group_cname").Text);
+			TestKit.Choose(form, "ef_company_code_1", "K25COMPA");
+			Assert.Equal("", TestKit.Find<EFComboBox>(form, "ef_account_group_1").Text);
+			Assert.Equal("", TestKit.Find<EFTextBox>(form, "ef_account_group_cname").Text);
+			form.Close();
 		}
 
 		[Fact]
@@ -67,7 +77,7 @@ namespace FI.Tests
 			Assert.Equal("K24S0001", TestKit.Find<EFTextBox>(form, "ef_three_ready_no").Text);
 			Assert.Equal("600", Convert.ToDecimal(TestKit.Find<EFTextBox>(form, "ef_three_lack_amt").Text).ToString("0"));
 			EFGrid receipts = TestKit.Find<EFGrid>(form, "efGrid2");
-			Assert.Equal("1600", Convert.ToDecimal(receipts[RowOf(receipts, "receipt_code", "K24R2"), "free_amt"]).ToString("0"));
+			Assert.Equal("1600", Convert.ToDecimal(receipts[TestKit.RowOf(receipts, "receipt_code", "K24R2"), "free_amt"]).ToString("0"));
 			form.Close();
 		}
 
@@ -76,7 +86,7 @@ namespace FI.Tests
 		{
 			EFForm form = StartWithDetail();
 			EFGrid receipts = TestKit.Find<EFGrid>(form, "efGrid2");
-			int r = RowOf(receipts, "receipt_code", "K24R1");
+			int r = TestKit.RowOf(receipts, "receipt_code", "K24R1");
 			receipts.Select(r, receipts.Cols["amount"].Index);
 
 			TestKit.Press(form, "F3");

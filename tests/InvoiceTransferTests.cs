@@ -38,11 +38,6 @@ namespace FI.Tests
 			for (int r = 1; r < grid.Rows.Count; r++) grid[r, "check_option"] = true;
 		}
 
-		static string Db(string sql)
-		{
-			return TestKit.Scalar(sql);
-		}
-
 		static EFForm Fiss05(bool downloaded)
 		{
 			EFForm form = Start("FISS05");
@@ -85,7 +80,7 @@ namespace FI.Tests
 			Assert.StartsWith("热轧板~~吨~~2.0*1250~~10.000~~1130", lines[3]);
 			Assert.Equal("//单据2", lines[5]);
 			Assert.Equal(8, lines.Length);
-			Assert.Equal("3", Db("select count(*) from tfiss03 where formate_invoice_no in ('T8F01', 'T8F02') and down_flag = 'D'"));
+			Assert.Equal("3", TestKit.Scalar("select count(*) from tfiss03 where formate_invoice_no in ('T8F01', 'T8F02') and down_flag = 'D'"));
 			Assert.Equal(1, Grid(form).Rows.Count);
 			form.Close();
 		}
@@ -127,7 +122,7 @@ namespace FI.Tests
 			Assert.Equal("20240111", grid[2, "paper_drew_date"]);
 			TestKit.Press(form, "确认");
 			Assert.Equal("上传完成!", form.EFMsgInfo);
-			Assert.Equal("31000001|20240110|2|财务一", Db("select concat_ws('|', invoice_no, paper_drew_date, paper_status, rec_revisor_cname) from tfiss03 where formate_invoice_no = 'T8F01'"));
+			Assert.Equal("31000001|20240110|2|财务一", TestKit.Scalar("select concat_ws('|', invoice_no, paper_drew_date, paper_status, rec_revisor_cname) from tfiss03 where formate_invoice_no = 'T8F01'"));
 			Assert.Equal(1, grid.Rows.Count);
 			form.Close();
 		}
@@ -139,7 +134,7 @@ namespace FI.Tests
 			TestKit.Press(form, "取消");
 			Assert.Equal("上传取消！", form.EFMsgInfo);
 			Assert.Equal(0, Grid(form).EFChoiceCount);
-			Assert.Null(Db("select max(invoice_no) from tfiss03 where formate_invoice_no in ('T8F01', 'T8F02')"));
+			Assert.Null(TestKit.Scalar("select max(invoice_no) from tfiss03 where formate_invoice_no in ('T8F01', 'T8F02')"));
 			form.Close();
 		}
 
@@ -165,9 +160,9 @@ namespace FI.Tests
 			TickAll(grid);
 			TestKit.Key(form, "F3");
 			Assert.Equal("发票回退成功！", form.EFMsgInfo);
-			Assert.Equal("0", Db("select count(*) from tfiss03 where formate_invoice_no in ('T8F01', 'T8F02')"));
-			Assert.Equal("4", Db("select three_ready_status from tfiss01 where three_ready_no = 'T8S01' and formate_invoice_no is null"));
-			Assert.Equal("2", Db("select count(*) from tfiss03 where voucher_no in ('V1', 'V2')"));
+			Assert.Equal("0", TestKit.Scalar("select count(*) from tfiss03 where formate_invoice_no in ('T8F01', 'T8F02')"));
+			Assert.Equal("4", TestKit.Scalar("select three_ready_status from tfiss01 where three_ready_no = 'T8S01' and formate_invoice_no is null"));
+			Assert.Equal("2", TestKit.Scalar("select count(*) from tfiss03 where voucher_no in ('V1', 'V2')"));
 			form.Close();
 		}
 
@@ -182,13 +177,13 @@ namespace FI.Tests
 			TestKit.WhenMessageBox("OK", t => refused = t);
 			TestKit.Key(form, "F4");
 			Assert.NotNull(refused);
-			Assert.Null(Db("select max(rol_voucher_date) from tfiss03 where formate_invoice_no like 'T8%'"));
+			Assert.Null(TestKit.Scalar("select max(rol_voucher_date) from tfiss03 where formate_invoice_no like 'T8%'"));
 			grid[1, "rol_voucher_date"] = new DateTime(2024, 1, 25);
 			grid[2, "rol_voucher_date"] = new DateTime(2024, 1, 26);
 			TestKit.Key(form, "F4");
 			Assert.Equal("发票红冲成功！", form.EFMsgInfo);
-			Assert.Equal("20240126", Db("select rol_voucher_date from tfiss03 where formate_invoice_no = 'T8F04'"));
-			Assert.Equal("4", Db("select three_ready_status from tfiss01 where three_ready_no = 'T8S03'"));
+			Assert.Equal("20240126", TestKit.Scalar("select rol_voucher_date from tfiss03 where formate_invoice_no = 'T8F04'"));
+			Assert.Equal("4", TestKit.Scalar("select three_ready_status from tfiss01 where three_ready_no = 'T8S03'"));
 			form.Close();
 		}
 
@@ -228,8 +223,8 @@ namespace FI.Tests
 			Assert.Equal("4290.00", TestKit.Find<EFTextBox>(form, "ef_settle_tax_amt").Text);
 			TestKit.Key(form, "F3");
 			Assert.Equal("修正清单成功", form.EFMsgInfo);
-			Assert.Equal("33000.00|4290.00|37290.00", Db("select concat_ws('|', sum(settle_amt), sum(settle_tax_amt), sum(settle_total_amt)) from tfiss01 where formate_invoice_no = 'T8F01'"));
-			Assert.Equal("33000.00", Db("select sum(settle_amt) from tfiss03 where formate_invoice_no = 'T8F01'"));
+			Assert.Equal("33000.00|4290.00|37290.00", TestKit.Scalar("select concat_ws('|', sum(settle_amt), sum(settle_tax_amt), sum(settle_total_amt)) from tfiss01 where formate_invoice_no = 'T8F01'"));
+			Assert.Equal("33000.00", TestKit.Scalar("select sum(settle_amt) from tfiss03 where formate_invoice_no = 'T8F01'"));
 			form.Close();
 		}
 
@@ -241,7 +236,7 @@ namespace FI.Tests
 			TestKit.Find<EFTextBox>(form, "ef_formate_invoice_no_1").Text = "T8F02";
 			TestKit.Press(form, "确认");
 			Assert.Equal("更正成功", form.EFMsgInfo);
-			Assert.Equal(" ", Db("select rebate_reason_desc from tfiss01 where three_ready_no = 'XZT802'"));
+			Assert.Equal(" ", TestKit.Scalar("select rebate_reason_desc from tfiss01 where three_ready_no = 'XZT802'"));
 			TestKit.Key(form, "F12");
 			Assert.Equal("更正失败！[T8F02]不是需要修正的形式发票号", form.EFMsgInfo);
 			form.Close();

@@ -29,11 +29,18 @@ namespace FI.Tests
 			return Find<EFGrid>(form, "efGrid1");
 		}
 
-		/// <summary>double-clicks a row of a picker dialog's grid</summary>
-		public static void DoubleClick(EFGrid grid, int row)
+		/// <summary>after Open, chooses the user's second company: the first one's account group must not stay</summary>
+		public static void AnotherCompanyDropsTheGroup(string code)
 		{
-			grid.Select(row, grid.Cols.Fixed + 1);
-			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { System.EventArgs.Empty });
+			using (EFForm form = Open(code))
+			{
+				Sql("insert into tepes01 (user_ename, company_code, can_oper_company_code, can_oper_company_cname_abbr, can_oper_account_group, can_oper_account_group_abbr) values ('fi01', 'BSTBAAAA', 'I5COMPAN', '五号公司', 'I5', '五号组')");
+				Pick("I5COMPAN");
+				DropDown(Find<EFComboBox>(form, "ef_company_code"));
+				Assert.Equal("五号公司", Find<EFTextBox>(form, "ef_company_cname").Text);
+				Assert.Equal("", Find<EFComboBox>(form, "ef_account_group").Text);
+				Assert.Equal("", Find<EFTextBox>(form, "ef_account_group_cname").Text);
+			}
 		}
 
 		/// <summary>chooses an item of the cell's drop list (its ComboList) as a user would</summary>
@@ -54,6 +61,12 @@ namespace FI.Tests
 			Sql("delete from tfiss09 where company_code = 'I4COMPAN';\n" +
 				"insert into tfiss09 (company_code, account_group, prod_code, prod_cname) values ('I4COMPAN', 'I4', 'A1', '热轧板卷'), ('I4COMPAN', 'I4', 'B2', '冷轧板卷')");
 			return Maintenance.Open("FISS14");
+		}
+
+		[Fact]
+		public void AnotherCompanyDropsTheGroup()
+		{
+			Maintenance.AnotherCompanyDropsTheGroup("FISS14");
 		}
 
 		[Fact]
@@ -177,8 +190,14 @@ namespace FI.Tests
 		/// <summary>picks the account title of the row'th line in FormFIAAT3's list</summary>
 		private static void AccountTitle(EFGrid grid, int row, int line)
 		{
-			WhenOpen<FormFIAAT3>(d => Maintenance.DoubleClick(Find<EFGrid>(d, "efGrid5"), line));
+			WhenOpen<FormFIAAT3>(d => Choose(Find<EFGrid>(d, "efGrid5"), line, "account_title_code"));
 			CellButton(grid, row, "account_title_code");
+		}
+
+		[Fact]
+		public void AnotherCompanyDropsTheGroup()
+		{
+			Maintenance.AnotherCompanyDropsTheGroup("FISS15");
 		}
 
 		[Fact]
@@ -207,6 +226,32 @@ namespace FI.Tests
 				Press(form, "确认");
 				Assert.Equal("新增成功！", form.EFMsgInfo);
 				Assert.Equal("四号科目二", Scalar("select account_title_cname from tfiss15 where company_code = 'I4COMPAN' and account_group = 'I4' and prod_code = 'C3'"));
+			}
+		}
+
+		[Fact]
+		public void IdCodeTypeWithoutACodeKeepsItsPlace()
+		{
+			using (EFForm form = Seeded())
+			{
+				Sql("delete from tfiaa05 where company_code = 'I4COMPAN';\n" +
+					"insert into tfiaa05 values ('I4COMPAN', 'I4', 'I4001', 1, 'HKH', '客户', 'Y'), ('I4COMPAN', 'I4', 'I4001', 2, 'HYG', '员工', 'Y');\n" +
+					"delete from tsosu01 where user_code = 'I4U01';\n" +
+					"insert into tsosu01 (user_code, user_cname, user_simple_code) values ('I4U01', '四号客户', 'SQ')");
+				Press(form, "F4");
+				EFGrid grid = Maintenance.Grid(form);
+				grid[2, "check_option"] = true;
+				AccountTitle(grid, 2, 1);
+				WhenOpen<FormFIAAT4>(d =>
+				{
+					EFGrid types = Maintenance.Grid(d);
+					WhenOpen<FormFIAAT5>(p => { Find<EFTextBox>(p, "efTextBox1").Text = "I4U01"; Choose(Maintenance.Grid(p), 1, "user_code"); });
+					Choose(types, RowOf(types, "id_code_type", "HKH"), "id_code_type", "OnClick");
+					Press(d, "efButton1");
+				});
+				CellButton(grid, 2, "id_code_type");
+				Assert.Equal("HKH HYG", grid[2, "id_code_type"]);
+				Assert.Equal("客户 员工", grid[2, "id_code_type_desc"]);
 			}
 		}
 

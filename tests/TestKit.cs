@@ -159,6 +159,29 @@ namespace FI.Tests
 			});
 		}
 
+		/// <summary>chooses the line whose first column reads first in the pick list of the form's drop-down box</summary>
+		public static void Choose(Control form, string box, string first)
+		{
+			Pick(first);
+			DropDown(Find<ComboBox>(form, box));
+		}
+
+		/// <summary>the first row whose cell in col reads value</summary>
+		public static int RowOf(EFGrid g, string col, string value)
+		{
+			for (int r = g.Rows.Fixed; r < g.Rows.Count; r++)
+				if (Convert.ToString(g[r, col]).Trim() == value) return r;
+			throw new Exception(value + " not in " + col);
+		}
+
+		/// <summary>selects the row's cell and clicks or double-clicks it</summary>
+		public static void Choose(EFGrid g, int row, string col, string how = "OnDoubleClick")
+		{
+			g.Select(row, g.Cols[col].Index);
+			typeof(Control).GetMethod(how, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
 		private static void WhenOpen(Func<Form, bool> match, Action<Form> act)
 		{
 			Timer timer = new Timer { Interval = 50 };
