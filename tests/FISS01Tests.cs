@@ -49,6 +49,28 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void Contract_settle_group_and_order_drop_downs()
+		{
+			Sql("delete from tfisa07 where operator_code = 'fi01' and group_code = 'I5G1';\n" +
+				"insert into tfisa07 (operator_code, group_code, group_cname) values ('fi01', 'I5G1', '五号机构');\n" +
+				"delete from tfiss01 where three_ready_no = 'I5JQ9001';\n" +
+				"insert into tfiss01 (three_ready_no, three_ready_status, audit_flag, company_code, order_no) values ('I5JQ9001', '4', '0', 'BSTBAAAA', 'I5OD9')");
+			using (EFForm form = Open())
+			{
+				Assert.Equal(new[] { "I5HY0", "I5HY1" }, Choose(form, "ef_contract_no", "I5HY1"));
+				Assert.Equal("I5HY1", Find<ComboBox>(form, "ef_contract_no").Text);
+
+				Find<ComboBox>(form, "ef_account_group").Text = "I5AG";
+				Assert.Contains("I5G1", Choose(form, "ef_settle_group_code", "I5G1"));
+				Assert.Equal("I5G1", Find<ComboBox>(form, "ef_settle_group_code").Text);
+				Assert.Equal("五号机构", Find<TextBox>(form, "ef_settle_group_cname").Text);
+
+				Assert.Contains("I5OD9", Choose(form, "ef_order_no", "I5OD9"));
+				Assert.Equal("I5OD9", Find<ComboBox>(form, "ef_order_no").Text);
+			}
+		}
+
+		[Fact]
 		public void Page_keys_move_between_the_pages()
 		{
 			using (EFForm form = Open())

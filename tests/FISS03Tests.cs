@@ -20,6 +20,18 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void OrderDropDownListsTheOrdersOfTheCompany()
+		{
+			EFForm form = Seed();
+			TestKit.Sql("update tfiss03 set order_no = case when three_ready_no <= 'T7B00002' then 'O7B1' else 'O7B2' end where company_code = 'T7CO03';\n" +
+				"delete from tfisa07 where operator_code = 'fi01' and group_code = 'T7G1';\n" +
+				"insert into tfisa07 (operator_code, group_code, group_cname) values ('fi01', 'T7G1', '七分部')");
+			Assert.Equal(new[] { "O7B1", "O7B2" }, TestKit.Choose(form, "ef_order_no", "O7B2"));
+			Assert.Equal("O7B2", TestKit.Find<EFComboBox>(form, "ef_order_no").Text);
+			form.Close();
+		}
+
+		[Fact]
 		public void QueryWithSubtotalsAndPages()
 		{
 			EFForm form = Seed();

@@ -22,6 +22,18 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void OrderDropDownListsTheOrdersOfTheCompany()
+		{
+			EFForm form = Seed();
+			TestKit.Sql("update tfiss01 set order_no = 'O7A2' where company_code = 'T7CO10' and three_ready_no > 'T7A00020';\n" +
+				"delete from tfisa07 where operator_code = 'fi01' and group_code = 'T7G1';\n" +
+				"insert into tfisa07 (operator_code, group_code, group_cname) values ('fi01', 'T7G1', '七分部')");
+			Assert.Equal(new[] { "O7A1", "O7A2" }, TestKit.Choose(form, "ef_order_no", "O7A2"));
+			Assert.Equal("O7A2", TestKit.Find<EFComboBox>(form, "ef_order_no").Text);
+			form.Close();
+		}
+
+		[Fact]
 		public void QueryPagesAndSlipMaterials()
 		{
 			EFForm form = Seed();

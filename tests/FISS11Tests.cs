@@ -36,6 +36,21 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void Order_and_contract_drop_downs()
+		{
+			using (EFForm form = Open())
+			{
+				Sql("update tfiss03 set account_group = 'I5AG', order_no = concat('I5OD', three_ready_no), contract_no = case when three_ready_no = 'I5JR3' then 'I5HT2' else 'I5HT1' end where company_code = 'I5CO0011' and group_code = 'I5G1';\n" +
+					"delete from tfisa07 where operator_code = 'fi01' and group_code = 'I5G1';\n" +
+					"insert into tfisa07 (operator_code, group_code, group_cname) values ('fi01', 'I5G1', '五号机构')");
+				Assert.Equal(new[] { "I5ODI5JR1", "I5ODI5JR2", "I5ODI5JR3" }, Choose(form, "ef_order_no", "I5ODI5JR2"));
+				Assert.Equal("I5ODI5JR2", Find<ComboBox>(form, "ef_order_no").Text);
+				Assert.Equal(new[] { "I5HT1", "I5HT2" }, Choose(form, "ef_contract_no", "I5HT2"));
+				Assert.Equal("I5HT2", Find<ComboBox>(form, "ef_contract_no").Text);
+			}
+		}
+
+		[Fact]
 		public void F2_lists_the_invoices_page_by_page()
 		{
 			using (EFForm form = Open(101))

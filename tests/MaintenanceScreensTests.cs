@@ -342,14 +342,15 @@ namespace FI.Tests
 				int row = grid.EFRows - 1;
 				Pick("I4G2");
 				CellButton(grid, row, "GROUP_CODE");
-				Pick("I4G1");
+				Pick("FFFF");
 				CellButton(grid, row, "settle_group_code");
+				Assert.Equal("大库", grid[row, "settle_group_cname"]);
 				grid[row, "OPERATOR_CODE"] = "I4OP9";
 				grid[row, "OPERATOR_NAME"] = "四号操作员九";
 				Maintenance.ChooseInCell(grid, row, "OPERATOR_AUTHORIT", "1--可增删改");
 				Press(form, "确认");
 				Assert.Equal("新增成功！", form.EFMsgInfo);
-				Assert.Equal("四号机构二 四号机构一 1", Scalar("select concat_ws(' ', group_cname, settle_group_cname, operator_authorit) from tfisa07 where operator_code = 'I4OP9'"));
+				Assert.Equal("四号机构二 FFFF 大库 1", Scalar("select concat_ws(' ', group_cname, settle_group_code, settle_group_cname, operator_authorit) from tfisa07 where operator_code = 'I4OP9'"));
 			}
 		}
 

@@ -147,23 +147,27 @@ namespace FI.Tests
 			});
 		}
 
-		/// <summary>chooses the line of the next pick list whose first column reads first (closes the list when there is none)</summary>
-		public static void Pick(string first)
+		/// <summary>chooses the line of the next pick list whose first column reads first (closes the list when there is none); lines gets every line's first column</summary>
+		public static void Pick(string first, System.Collections.Generic.List<string> lines = null)
 		{
 			WhenOpen<PickListForm>(p =>
 			{
-				ListViewItem item = Find<ListView>(p, "list").Items.Cast<ListViewItem>().FirstOrDefault(x => x.Text == first);
+				ListView list = Find<ListView>(p, "list");
+				if (lines != null) lines.AddRange(list.Items.Cast<ListViewItem>().Select(x => x.Text));
+				ListViewItem item = list.Items.Cast<ListViewItem>().FirstOrDefault(x => x.Text == first);
 				if (item == null) { p.Close(); return; }
 				item.Selected = true;
 				Press(p, "确定");
 			});
 		}
 
-		/// <summary>chooses the line whose first column reads first in the pick list of the form's drop-down box</summary>
-		public static void Choose(Control form, string box, string first)
+		/// <summary>chooses the line whose first column reads first in the pick list of the form's drop-down box; gives every line's first column</summary>
+		public static string[] Choose(Control form, string box, string first)
 		{
-			Pick(first);
+			var lines = new System.Collections.Generic.List<string>();
+			Pick(first, lines);
 			DropDown(Find<ComboBox>(form, box));
+			return lines.ToArray();
 		}
 
 		/// <summary>the first row whose cell in col reads value</summary>

@@ -37,7 +37,6 @@ namespace C1.Win.C1FlexGrid
         public RowColEventArgs(int row, int col) { Row = row; Col = col; }
         public int Row { get; private set; }
         public int Col { get; private set; }
-        public bool Cancel { get; set; }
     }
 
     public class DragRowColEventArgs : EventArgs

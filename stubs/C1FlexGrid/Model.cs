@@ -137,16 +137,6 @@ namespace C1.Win.C1FlexGrid
             lock (grid.sync) list.RemoveAt(index);
             grid.StructureChanged();
         }
-
-        public Row Insert(int index)
-        {
-            var r = new Row { owner = this };
-            lock (grid.sync) list.Insert(index, r);
-            grid.StructureChanged();
-            return r;
-        }
-
-        public Row Add() { return Insert(list.Count); }
     }
 
     public class GridTree

@@ -12,11 +12,9 @@ namespace C1.Win.C1FlexGrid
         Color color = Color.Empty;
         BorderDirEnum dir = BorderDirEnum.Both;
         BorderStyleEnum style = BorderStyleEnum.Flat;
-        int width = 1;
         public Color Color { get { return color; } set { color = value; owner.Touch(); } }
         public BorderDirEnum Direction { get { return dir; } set { dir = value; owner.Touch(); } }
         public BorderStyleEnum Style { get { return style; } set { style = value; owner.Touch(); } }
-        public int Width { get { return width; } set { width = value; owner.Touch(); } }
     }
 
     public class CellStyle
@@ -77,7 +75,6 @@ namespace C1.Win.C1FlexGrid
             try
             {
                 if (p.Length > 0) b.Style = (BorderStyleEnum)Enum.Parse(typeof(BorderStyleEnum), p[0].Trim(), true);
-                if (p.Length > 1) b.Width = int.Parse(p[1].Trim());
                 if (p.Length > 2) b.Color = InfoParser.ParseColor(p[2]);
                 if (p.Length > 3) b.Direction = (BorderDirEnum)Enum.Parse(typeof(BorderDirEnum), p[3].Trim(), true);
             }

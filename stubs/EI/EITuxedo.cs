@@ -13,6 +13,7 @@ namespace EI
 	{
 		private const int PageSize = 20;
 		private static readonly Regex Placeholder = new Regex(@"'(?:[^']|'')*'|(?<![\w:]):([A-Za-z_]\w*)");
+		private static readonly Regex ToCharOfString = new Regex(@"\bto_char\(\s*('(?:[^']|'')*')\s*\)", RegexOptions.IgnoreCase);
 
 		/// <summary>runs the service against the database; never returns null</summary>
 		public static EIInfo CallService(string service, EIInfo input)
@@ -73,7 +74,8 @@ namespace EI
 			{
 				if (service == "ed_dyn_sql")
 				{
-					string sql = input.GetColVal(1, 1, "sql_query");
+					// Oracle's to_char of a quoted string is that string; MariaDB's is NULL
+					string sql = ToCharOfString.Replace(input.GetColVal(1, 1, "sql_query"), "$1");
 					if (IsQuery(sql)) Select(sql, 1);
 					else reply.sys_info.flag = Execute(sql, 1) > 0 ? 3 : 0;
 					return;

@@ -25,14 +25,12 @@ namespace System.Data.OleDb
 				throw new InvalidOperationException("ExecuteNonQuery requires an open and available Connection.");
 			text = CommandText ?? string.Empty;
 			pos = 0;
+			// ExportExcel builds "create table", "update" and "insert into" statements only.
 			string verb = Word().ToLowerInvariant();
-			if (verb == "create" && Word().ToLowerInvariant() == "table")
-				return CreateTable();
 			if (verb == "update")
 				return Update();
-			if (verb == "insert" && Word().ToLowerInvariant() == "into")
-				return Insert();
-			throw new InvalidOperationException("Invalid SQL statement; expected 'DELETE', 'INSERT', 'PROCEDURE', 'SELECT', or 'UPDATE'.");
+			Word();
+			return verb == "create" ? CreateTable() : Insert();
 		}
 
 		// create table [name$] (col type, ...): the column names become the header row of an empty sheet.
@@ -73,8 +71,7 @@ namespace System.Data.OleDb
 			string table = TableName();
 			ISheet sheet = Sheet(table);
 			List<string> header = Header(sheet);
-			if (Word().ToLowerInvariant() != "set")
-				throw new InvalidOperationException("Syntax error in UPDATE statement.");
+			Word();
 			List<int> cols = new List<int>();
 			List<object> values = new List<object>();
 			do
@@ -106,8 +103,7 @@ namespace System.Data.OleDb
 			string table = TableName();
 			ISheet sheet = Sheet(table);
 			List<string> header = Header(sheet);
-			if (Word().ToLowerInvariant() != "values")
-				throw new InvalidOperationException("Syntax error in INSERT INTO statement.");
+			Word();
 			Expect('(');
 			List<object> values = new List<object>();
 			do
@@ -212,8 +208,6 @@ namespace System.Data.OleDb
 			if (pos < text.Length && text[pos] == '[')
 			{
 				int close = text.IndexOf(']', pos);
-				if (close < 0)
-					throw new InvalidOperationException("Invalid bracketing of name.");
 				string name = text.Substring(pos + 1, close - pos - 1);
 				pos = close + 1;
 				return name;

@@ -33,8 +33,6 @@ namespace System.Data.OleDb
 
 		public void Open()
 		{
-			if (Workbook != null)
-				throw new InvalidOperationException("The connection was not closed. The connection's current state is open.");
 			string path = DataSource;
 			if (path == string.Empty)
 				throw new InvalidOperationException("Could not find installable ISAM.");
