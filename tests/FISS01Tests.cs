@@ -149,20 +149,11 @@ namespace FI.Tests
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
 				grid[2, "check_option"] = true;
 				grid[7, "check_option"] = true;
-				DataTable list = null;
-				WhenOpen<FormFISSR03>(r => { list = Report(r); r.Close(); });
-				Press(form, "F6");
+				DataTable list = Report<FormFISSR03>(form, "F6");
 				Assert.Equal(2, list.Rows.Count);
 				Assert.Equal("I5JQ0002", list.Rows[0]["three_ready_no"]);
 				Assert.Equal("I5JQ0007", list.Rows[1]["three_ready_no"]);
 			}
-		}
-
-		/// <summary>the table the report viewer of a report form shows</summary>
-		internal static DataTable Report(Form report)
-		{
-			Control viewer = Find<Control>(report, "crystalReportViewer1");
-			return (DataTable)Find<DataGridView>(viewer, report is FormFISSR02 ? "TFISS02" : "TFISS03").DataSource;
 		}
 	}
 }

@@ -141,14 +141,5 @@ namespace FI.Tests
 				Assert.Equal("I5FQ02", list.Rows[2]["formate_invoice_no"]);
 			}
 		}
-
-		private static DataTable Report<T>(EFForm form, string key) where T : Form
-		{
-			DataTable list = null;
-			WhenOpen<T>(r => { list = FISS01Tests.Report(r); r.Close(); });
-			Press(form, key);
-			Assert.NotNull(list);
-			return list;
-		}
 	}
 }

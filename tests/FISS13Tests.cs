@@ -118,9 +118,7 @@ namespace FI.Tests
 			Assert.Equal("第" + row + "行，产副品代码不为空，且长度为5位！", form.EFMsgInfo);
 			TestKit.Pick("T3P03");
 			TestKit.CellButton(g, row, g.Cols["product_code"].Index);
-			TestKit.Press(form, "确认");
-			Assert.Equal("第" + row + "行，会计科目代码不为空", form.EFMsgInfo);
-			Assert.True(TestKit.Holding(form));
+			TestKit.Refused(form, "第" + row + "行，会计科目代码不为空");
 			Assert.Equal("2", TestKit.Scalar("select count(*) from tfiss13 where account_group = 'T3AG'"));
 			form.Close();
 		}
@@ -146,9 +144,7 @@ namespace FI.Tests
 			EFForm form = Open();
 			EFGrid g = Grid(form);
 			TestKit.Press(form, "F4");
-			TestKit.Press(form, "确认");
-			Assert.Equal("操作前请先选择记录！", form.EFMsgInfo);
-			Assert.True(TestKit.Holding(form));
+			TestKit.Refused(form, "操作前请先选择记录！");
 			int row = TestKit.RowOf(g, "product_code", "T3P02");
 			Click(g, row, "check_option");
 			TestKit.Pick("T3P03");
@@ -165,9 +161,7 @@ namespace FI.Tests
 			EFForm form = Open();
 			EFGrid g = Grid(form);
 			TestKit.Press(form, "F5");
-			TestKit.Press(form, "确认");
-			Assert.Equal("操作前请先选择记录！", form.EFMsgInfo);
-			Assert.True(TestKit.Holding(form));
+			TestKit.Refused(form, "操作前请先选择记录！");
 			TestKit.Press(form, "取消");
 			TestKit.Press(form, "F5");
 			Click(g, TestKit.RowOf(g, "product_code", "T3P01"), "check_option");

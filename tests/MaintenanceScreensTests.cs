@@ -43,6 +43,16 @@ namespace FI.Tests
 			}
 		}
 
+		/// <summary>F2, then F5 with the row ticked and 确认: the row is deleted</summary>
+		public static void Delete(EFForm form, int row)
+		{
+			Press(form, "F2");
+			Press(form, "F5");
+			Grid(form)[row, "check_option"] = true;
+			Press(form, "确认");
+			Assert.Equal("删除成功！", form.EFMsgInfo);
+		}
+
 		/// <summary>chooses an item of the cell's drop list (its ComboList) as a user would</summary>
 		public static void ChooseInCell(EFGrid grid, int row, string col, string item)
 		{
@@ -107,9 +117,7 @@ namespace FI.Tests
 				EFGrid grid = Maintenance.Grid(form);
 				grid[grid.EFRows - 1, "prod_code"] = "B2";
 				grid[grid.EFRows - 1, "prod_cname"] = "重复";
-				Press(form, "确认");
-				Assert.Equal("品名代码[B2]已存在！", form.EFMsgInfo);
-				Assert.True(Holding(form));
+				Refused(form, "品名代码[B2]已存在！");
 				Assert.Equal("冷轧板卷", Scalar("select group_concat(prod_cname) from tfiss09 where company_code = 'I4COMPAN' and prod_code = 'B2'"));
 			}
 		}
@@ -137,14 +145,9 @@ namespace FI.Tests
 		{
 			using (EFForm form = Seeded())
 			{
-				Press(form, "F2");
-				Press(form, "F5");
-				EFGrid grid = Maintenance.Grid(form);
-				grid[1, "check_option"] = true;
-				Press(form, "确认");
-				Assert.Equal("删除成功！", form.EFMsgInfo);
+				Maintenance.Delete(form, 1);
 				Assert.Equal("1", Scalar("select count(*) from tfiss09 where company_code = 'I4COMPAN'"));
-				Assert.Equal("B2", grid[1, "prod_code"]);
+				Assert.Equal("B2", Maintenance.Grid(form)[1, "prod_code"]);
 			}
 		}
 
@@ -155,15 +158,11 @@ namespace FI.Tests
 			{
 				Press(form, "F2");
 				Press(form, "F4");
-				Press(form, "确认");
-				Assert.Equal("操作前请先选择记录！", form.EFMsgInfo);
-				Assert.True(Holding(form));
+				Refused(form, "操作前请先选择记录！");
 				EFGrid grid = Maintenance.Grid(form);
 				grid[1, "check_option"] = true;
 				grid[1, "prod_cname"] = "";
-				Press(form, "确认");
-				Assert.Equal("第1行，品名中文名称不为空", form.EFMsgInfo);
-				Assert.True(Holding(form));
+				Refused(form, "第1行，品名中文名称不为空");
 				Press(form, "取消");
 				Assert.Equal("A1", Scalar("select prod_code from tfiss09 where company_code = 'I4COMPAN' and prod_cname = '热轧板卷'"));
 			}
@@ -279,11 +278,7 @@ namespace FI.Tests
 		{
 			using (EFForm form = Seeded())
 			{
-				Press(form, "F2");
-				Press(form, "F5");
-				Maintenance.Grid(form)[2, "check_option"] = true;
-				Press(form, "确认");
-				Assert.Equal("删除成功！", form.EFMsgInfo);
+				Maintenance.Delete(form, 2);
 				Assert.Equal("A1", Scalar("select group_concat(prod_code) from tfiss15 where company_code = 'I4COMPAN'"));
 			}
 		}
@@ -294,13 +289,9 @@ namespace FI.Tests
 			using (EFForm form = Seeded())
 			{
 				Press(form, "F3");
-				Press(form, "确认");
-				Assert.Equal("第1行，品名不为空", form.EFMsgInfo);
-				Assert.True(Holding(form));
+				Refused(form, "第1行，品名不为空");
 				Maintenance.Grid(form)[1, "check_option"] = false;
-				Press(form, "确认");
-				Assert.Equal("操作前请先选择记录！", form.EFMsgInfo);
-				Assert.True(Holding(form));
+				Refused(form, "操作前请先选择记录！");
 			}
 		}
 	}
@@ -379,11 +370,7 @@ namespace FI.Tests
 			{
 				Pick("I4G1");
 				DropDown(Find<EFComboBox>(form, "ef_group_code"));
-				Press(form, "F2");
-				Press(form, "F5");
-				Maintenance.Grid(form)[2, "check_option"] = true;
-				Press(form, "确认");
-				Assert.Equal("删除成功！", form.EFMsgInfo);
+				Maintenance.Delete(form, 2);
 				Assert.Null(Scalar("select operator_code from tfisa07 where operator_code = 'I4OP3'"));
 				Assert.Equal("I4OP1", Maintenance.Grid(form)[1, "OPERATOR_CODE"]);
 			}
@@ -396,13 +383,9 @@ namespace FI.Tests
 			{
 				Press(form, "F3");
 				EFGrid grid = Maintenance.Grid(form);
-				Press(form, "确认");
-				Assert.Equal("第" + (grid.EFRows - 1) + "行，组织机构代码不能为空!", form.EFMsgInfo);
-				Assert.True(Holding(form));
+				Refused(form, "第" + (grid.EFRows - 1) + "行，组织机构代码不能为空!");
 				grid[grid.EFRows - 1, "check_option"] = false;
-				Press(form, "确认");
-				Assert.Equal("操作前请先选择记录！", form.EFMsgInfo);
-				Assert.True(Holding(form));
+				Refused(form, "操作前请先选择记录！");
 			}
 		}
 	}
@@ -470,11 +453,7 @@ namespace FI.Tests
 		{
 			using (EFForm form = Seeded())
 			{
-				Press(form, "F2");
-				Press(form, "F5");
-				Maintenance.Grid(form)[1, "check_option"] = true;
-				Press(form, "确认");
-				Assert.Equal("删除成功！", form.EFMsgInfo);
+				Maintenance.Delete(form, 1);
 				Assert.Equal("B2", Scalar("select group_concat(prod_code) from tfiss22 where company_code = 'I4COMPAN'"));
 			}
 		}
@@ -485,9 +464,7 @@ namespace FI.Tests
 			using (EFForm form = Seeded())
 			{
 				Press(form, "F3");
-				Press(form, "确认");
-				Assert.Equal("第1行，品名不为空", form.EFMsgInfo);
-				Assert.True(Holding(form));
+				Refused(form, "第1行，品名不为空");
 				Maintenance.Grid(form)[1, "check_option"] = false;
 				Press(form, "确认");
 				Assert.Equal("操作前请先选择记录！", form.EFMsgInfo);

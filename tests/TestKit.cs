@@ -79,6 +79,29 @@ namespace FI.Tests
 			if (Find<Button>(form, "确认").Visible) Press(form, "确认");
 		}
 
+		/// <summary>presses 确认 and checks that the screen refuses with the message, the bar still waiting for 确认/取消</summary>
+		public static void Refused(EFForm form, string message)
+		{
+			Press(form, "确认");
+			Assert.Equal(message, form.EFMsgInfo);
+			Assert.True(Holding(form));
+		}
+
+		/// <summary>presses the key and gives the table that the report form T it opens shows, then closes the report</summary>
+		public static System.Data.DataTable Report<T>(EFForm form, string key) where T : Form
+		{
+			System.Data.DataTable list = null;
+			WhenOpen<T>(r =>
+			{
+				Control viewer = Find<Control>(r, "crystalReportViewer1");
+				list = (System.Data.DataTable)Find<DataGridView>(viewer, r is FormFISSR02 ? "TFISS02" : "TFISS03").DataSource;
+				r.Close();
+			});
+			Press(form, key);
+			Assert.NotNull(list);
+			return list;
+		}
+
 		/// <summary>the bar waits for 确认/取消</summary>
 		public static bool Holding(EFForm form)
 		{
