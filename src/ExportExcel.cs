@@ -162,9 +162,9 @@ namespace FI
 				StringBuilder cmdInsert=new StringBuilder();
 				cmdInsert.Append("Create table [result$] (");//创建表
 				//创建表插入的标题
-				int col=1;//列数自动增1
+				int col=0;//列数自动增1
 				//为了匹配DataGrid的读取判断标识
-				for(int c=0;c<=block.blk_info[0].colname.Length;c++)
+				for(int c=0;c<block.blk_info[0].colname.Length;c++)
 				{
 					if(block.blk_info[0].colcname[c].ToString().Trim()==string.Empty)
 					{
@@ -223,17 +223,17 @@ namespace FI
 					}
 					if(block.blk_info[0].coltype[n]=="D")
 					{
-						build.Append(block.GetColVal(1,block.blk_info[0].colname[n]));
+						build.Append(NumStr(block.GetColVal(1,block.blk_info[0].colname[n])));
 						build.Append(",");
 					}
 					if(block.blk_info[0].coltype[n]=="I")
 					{
-						build.Append(block.GetColVal(1,block.blk_info[0].colname[n]));
+						build.Append(NumStr(block.GetColVal(1,block.blk_info[0].colname[n])));
 						build.Append(",");
 					}
 					if(block.blk_info[0].coltype[n]=="L")
 					{
-						build.Append(block.GetColVal(1,block.blk_info[0].colname[n]));
+						build.Append(NumStr(block.GetColVal(1,block.blk_info[0].colname[n])));
 						build.Append(",");
 					}
 				}
@@ -251,17 +251,17 @@ namespace FI
 				}
 				if(block.blk_info[0].coltype[col-1]=="D")
 				{
-					build.Append(block.GetColVal(1,block.blk_info[0].colname[col-1]));
+					build.Append(NumStr(block.GetColVal(1,block.blk_info[0].colname[col-1])));
 					build.Append("");
 				}
 				if(block.blk_info[0].coltype[col-1]=="I")
 				{
-					build.Append(block.GetColVal(1,block.blk_info[0].colname[col-1]));
+					build.Append(NumStr(block.GetColVal(1,block.blk_info[0].colname[col-1])));
 					build.Append("");
 				}
 				if(block.blk_info[0].coltype[col-1]=="L")
 				{
-					build.Append(block.GetColVal(1,block.blk_info[0].colname[col-1]));
+					build.Append(NumStr(block.GetColVal(1,block.blk_info[0].colname[col-1])));
 					build.Append("");
 				}
 				sql=build.ToString();
@@ -287,17 +287,17 @@ namespace FI
 						}
 						if(block.blk_info[0].coltype[h]=="D")
 						{
-							nBuild.Append(block.GetColVal(i,block.blk_info[0].colname[h]));
+							nBuild.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[h])));
 							nBuild.Append(",");
 						}
 						if(block.blk_info[0].coltype[h]=="I")
 						{
-							nBuild.Append(block.GetColVal(i,block.blk_info[0].colname[h]));
+							nBuild.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[h])));
 							nBuild.Append(",");
 						}
 						if(block.blk_info[0].coltype[h]=="L")
 						{
-							nBuild.Append(block.GetColVal(i,block.blk_info[0].colname[h]));
+							nBuild.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[h])));
 							nBuild.Append(",");
 						}
 					}
@@ -313,17 +313,17 @@ namespace FI
 					}
 					if(block.blk_info[0].coltype[col-1]=="D")
 					{
-						nBuild.Append(block.GetColVal(i,block.blk_info[0].colname[col-1]));
+						nBuild.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[col-1])));
 						nBuild.Append(")");
 					}
 					if(block.blk_info[0].coltype[col-1]=="I")
 					{
-						nBuild.Append(block.GetColVal(i,block.blk_info[0].colname[col-1]));
+						nBuild.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[col-1])));
 						nBuild.Append(")");
 					}
 					if(block.blk_info[0].coltype[col-1]=="L")
 					{
-						nBuild.Append(block.GetColVal(i,block.blk_info[0].colname[col-1]));
+						nBuild.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[col-1])));
 						nBuild.Append(")");
 					}
 					sql=nBuild.ToString();
@@ -501,8 +501,8 @@ namespace FI
 				ExcelConn.Open();
 				StringBuilder cmdInsert=new StringBuilder();
 				//插入数据前判断列数为的长度
-				int col=1;
-				for(int l=0;l<=block.blk_info[0].colname.Length;l++)
+				int col=0;
+				for(int l=0;l<block.blk_info[0].colname.Length;l++)
 				{
 					if(block.blk_info[0].colcname[l].ToString().Trim()==string.Empty)
 					{
@@ -534,17 +534,17 @@ namespace FI
 						}
 						if(block.blk_info[0].coltype[n]=="D")
 						{
-							build.Append(block.GetColVal(i,block.blk_info[0].colname[n]));
+							build.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[n])));
 							build.Append(",");
 						}
 						if(block.blk_info[0].coltype[n]=="I")
 						{
-							build.Append(block.GetColVal(i,block.blk_info[0].colname[n]));
+							build.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[n])));
 							build.Append(",");
 						}
 						if(block.blk_info[0].coltype[n]=="L")
 						{
-							build.Append(block.GetColVal(i,block.blk_info[0].colname[n]));
+							build.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[n])));
 							build.Append(",");
 						}
 					}
@@ -561,17 +561,17 @@ namespace FI
 					}
 					if(block.blk_info[0].coltype[col-1]=="D")
 					{
-						build.Append(block.GetColVal(i,block.blk_info[0].colname[col-1]));
+						build.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[col-1])));
 						build.Append(")");
 					}
 					if(block.blk_info[0].coltype[col-1]=="I")
 					{
-						build.Append(block.GetColVal(i,block.blk_info[0].colname[col-1]));
+						build.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[col-1])));
 						build.Append(")");
 					}
 					if(block.blk_info[0].coltype[col-1]=="L")
 					{
-						build.Append(block.GetColVal(i,block.blk_info[0].colname[col-1]));
+						build.Append(NumStr(block.GetColVal(i,block.blk_info[0].colname[col-1])));
 						build.Append(")");
 					}
 					sql=build.ToString();
@@ -705,6 +705,17 @@ namespace FI
 				return str;
 			// Doubling single quotes keeps a value inside its SQL string literal.
 			return str.Replace("'","''");
+		}
+		/// <summary>
+		/// 数值列为空时写入NULL
+		/// </summary>
+		/// <param name="str"></param>
+		/// <returns></returns>
+		private string NumStr(string str)
+		{
+			if(str==null||str.Trim()==string.Empty)
+				return "NULL";
+			return str;
 		}
 
 	}

@@ -17,8 +17,8 @@ namespace EI
 		public int Row { get { return rows.Count; } }
 		public int row { get { return rows.Count; } }
 		public string[] colname { get { return names.ToArray(); } }
-		/// <summary>captions; one empty slot past the last column marks the end</summary>
-		public string[] colcname { get { List<string> c = new List<string>(names); c.Add(""); return c.ToArray(); } }
+		/// <summary>captions</summary>
+		public string[] colcname { get { return names.ToArray(); } }
 		public string[] coltype { get { return types.ToArray(); } }
 
 		/// <summary>0-based position of the column, -1 when absent</summary>
