@@ -385,7 +385,8 @@ namespace FI
 				}
 			}
 
-			efTree.Nodes.AddRange(tnc1);
+			if(tnc1 != null)
+				efTree.Nodes.AddRange(tnc1);
 		}
 
 		private void query_total2(EI.EIInfo inBlock,String v_account_title_father_code,int index1,ref TreeNode[] tnc1)
