@@ -320,8 +320,10 @@ namespace FI
 
 		private void efGrid1_DoubleClick(object sender, System.EventArgs e)
 		{
-			EF.EF_Args.common_parameter_5 = this.efGrid1[this.efGrid1.RowSel, "user_code"].ToString().Trim();
-			EF.EF_Args.common_parameter_6 = this.efGrid1[this.efGrid1.RowSel, "user_cname"].ToString().Trim();
+			if (this.efGrid1.RowSel < this.efGrid1.Rows.Fixed || this.efGrid1.RowSel >= this.efGrid1.Rows.Count)
+				return;
+			EF.EF_Args.common_parameter_5 = Convert.ToString(this.efGrid1[this.efGrid1.RowSel, "user_code"]).Trim();
+			EF.EF_Args.common_parameter_6 = Convert.ToString(this.efGrid1[this.efGrid1.RowSel, "user_cname"]).Trim();
 			this.Close();
 		}
 
