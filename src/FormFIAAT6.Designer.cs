@@ -274,15 +274,17 @@ namespace FI
 
         private void efGrid1_DoubleClick(object sender, System.EventArgs e)
         {
+            if (this.efGrid1.RowSel < this.efGrid1.Rows.Fixed || this.efGrid1.RowSel >= this.efGrid1.Rows.Count)
+                return;
             if (EF.EF_Args.common_parameter_8 == "1")
             {
-                EF.EF_Args.common_parameter_5 = this.efGrid1[this.efGrid1.RowSel, "project_no"].ToString().Trim();
-                EF.EF_Args.common_parameter_6 = this.efGrid1[this.efGrid1.RowSel, "project_name"].ToString().Trim();
+                EF.EF_Args.common_parameter_5 = Convert.ToString(this.efGrid1[this.efGrid1.RowSel, "project_no"]).Trim();
+                EF.EF_Args.common_parameter_6 = Convert.ToString(this.efGrid1[this.efGrid1.RowSel, "project_name"]).Trim();
             }
             if (EF.EF_Args.common_parameter_8 == "2")
             {
-                EF.EF_Args.common_parameter_5 = this.efGrid1[this.efGrid1.RowSel, "purc_order_no"].ToString().Trim();
-                EF.EF_Args.common_parameter_6 = this.efGrid1[this.efGrid1.RowSel, "purc_order_desc"].ToString().Trim(); ;
+                EF.EF_Args.common_parameter_5 = Convert.ToString(this.efGrid1[this.efGrid1.RowSel, "purc_order_no"]).Trim();
+                EF.EF_Args.common_parameter_6 = Convert.ToString(this.efGrid1[this.efGrid1.RowSel, "purc_order_desc"]).Trim(); ;
             }
             this.Close();
         }
