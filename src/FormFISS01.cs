@@ -1357,6 +1357,10 @@ namespace FI
 
 		private void efGrid1_CellButtonClick(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
+			if(efGrid1.Rows[e.Row].IsNode)
+			{
+				return;
+			}
 			if(efGrid1.Cols[e.Col].Name == "THREE_READY_NO")
 			{
 				efGrid1[e.Row,"check_option"] = true;
@@ -1653,7 +1657,8 @@ namespace FI
 			pr_input.SetColName( 2, "audit_flag");
 			pr_input.SetColName( 3, "company_code");
 			pr_input.SetColVal( 1, "three_ready_no" , efGrid1[efGrid1.RowSel,"three_ready_no"].ToString().Trim() );
-			pr_input.SetColVal( 1, "audit_flag" , efGrid1[efGrid1.RowSel,"audit_flag"].ToString().Trim() );
+			string c_flag_text = efGrid1[efGrid1.RowSel,"audit_flag"].ToString().Trim();
+			pr_input.SetColVal( 1, "audit_flag" , c_flag_text == "是" ? "1" : (c_flag_text == "否" ? "0" : c_flag_text) );
 			pr_input.SetColVal( 1, "company_code" , c_company_code);
 			pr_output = EI.EITuxedo.CallService("fiss01_ina", pr_input);
 			if(pr_output.blk_info[0].row > 0)
