@@ -980,7 +980,7 @@ namespace FI
 			this.ef_freight_amt.Text=System.Convert.ToDecimal(efGrid1[e.Row,"freight_amt"].ToString()).ToString("N",nfi);
 			this.ef_voucher_no.Text=efGrid1[e.Row,"voucher_no"].ToString();
 			this.ef_voucher_date.Text=efGrid1[e.Row,"voucher_date"].ToString();
-			this.ef_hoist_expense.Text=System.Convert.ToDecimal(efGrid1[e.Row,"hoist_expense"].ToString()).ToString("N",nfi);
+			this.ef_hoist_expense.Text=System.Convert.ToDecimal(efGrid1[e.Row,"hoist_tax_expense"].ToString()).ToString("N",nfi);
 		}
 
 		private void ef_formate_invoice_no_EFDropDownEvent(object sender, System.EventArgs e)
@@ -1003,16 +1003,14 @@ namespace FI
 			}
 			else
 			{				
-				if(this.ef_company_code.Text.Trim()=="BSTBAAAA")
-					this.ef_company_code.Text="";
-				if(this.ef_account_group.Text.Trim()=="AAAA")
-					this.ef_account_group.Text="";
+				string company_code=this.ef_company_code.Text.Trim()=="BSTBAAAA" ? "" : this.ef_company_code.Text.Trim();
+				string account_group=this.ef_account_group.Text.Trim()=="AAAA" ? "" : this.ef_account_group.Text.Trim();
 				
 				EI.EIInfo inInfo=new EI.EIInfo();
 				EI.EIInfo outInfo;
 				string h_sql_query="select distinct(order_no) from tfiss03 ";
-				string h_sql_query_1="where company_code = nvl(trim('"+this.ef_company_code.Text.Trim().Replace("'","''")+"'),company_code) ";
-				string h_sql_query_2="and account_group = nvl(trim('"+this.ef_account_group.Text.Trim().Replace("'","''")+"'),account_group)  ";
+				string h_sql_query_1="where company_code = nvl(trim('"+company_code.Replace("'","''")+"'),company_code) ";
+				string h_sql_query_2="and account_group = nvl(trim('"+account_group.Replace("'","''")+"'),account_group)  ";
 				string h_sql_query_3="and group_code = nvl(trim('"+this.ef_group_code.Text.Trim().Replace("'","''")+"'),group_code)  ";
 				string h_sql_query_4="and group_code in(select group_code from tfisa07 where operator_code ='"+(c_formuserid == null ? null : c_formuserid.Replace("'","''"))+"')";
 				string h_sql_query_5="order by order_no";
@@ -1125,6 +1123,11 @@ namespace FI
 			inInfo.SetColName(j++,(object)"per_page");
 			inInfo.SetColVal(1,1,"per_page",per_row);				
 			outInfo = EI.EITuxedo.CallService("fiss03_inq",inInfo);
+			if(outInfo == null)
+			{
+				this.EFMsgInfo = "查询失败！";
+				return;
+			}
 			if(outInfo.blk_info[outInfo.blk_now].Row > 0)
 			{
 				efGrid1.EFUserRows =0;
