@@ -648,12 +648,10 @@ namespace FI {
             }
             else
             {
-                // Sentinel codes are cleared so that the nvl(trim(...)) filters below fall back to
+                // Sentinel codes are treated as empty so that the nvl(trim(...)) filters below fall back to
                 // the column itself and match every value for that field.
-                if (ef_company_code.Text.Trim() == "BSTBAAAA")
-                    ef_company_code.Text = "";
-                if (ef_account_group.Text.Trim() == "AAAA")
-                    ef_account_group.Text = "";
+                String company_code = ef_company_code.Text.Trim() == "BSTBAAAA" ? "" : ef_company_code.Text.Trim();
+                String account_group = ef_account_group.Text.Trim() == "AAAA" ? "" : ef_account_group.Text.Trim();
 
                 //取合同号
                 String strsql1, strsql2, strsql3, strsql4, strsql5, strsql6;
@@ -662,8 +660,8 @@ namespace FI {
                 // after trim, so the condition turns into column = column and does not narrow the
                 // result. Single quotes are doubled so that a quote typed into the box stays
                 // inside the literal.
-                strsql2 = "where company_code = nvl(trim('" + ef_company_code.Text.Trim().Replace("'", "''") + "'),company_code) ";
-                strsql3 = "and account_group = nvl(trim('" + ef_account_group.Text.Trim().Replace("'", "''") + "'),account_group)  ";
+                strsql2 = "where company_code = nvl(trim('" + company_code.Replace("'", "''") + "'),company_code) ";
+                strsql3 = "and account_group = nvl(trim('" + account_group.Replace("'", "''") + "'),account_group)  ";
                 strsql4 = "and group_code = nvl(trim('" + ef_group_code.Text.Trim().Replace("'", "''") + "'),group_code)  ";
                 // Contracts are limited to organisations the current operator appears against in
                 // tfisa07, whatever the other filters say.
