@@ -409,9 +409,11 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
-            if (ef_tax_rate.Text.Trim().Length == 0)
-                ef_tax_rate.Text = "0";
+            if (ef_hoist_expense.Text.Trim().Length == 0)
+                ef_hoist_expense.Text = "0";
 
+            decimal d_chk;
+            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out d_chk) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out d_chk)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -433,6 +435,8 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
+            decimal d_chk;
+            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out d_chk) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out d_chk)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -454,6 +458,8 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
+            decimal d_chk;
+            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out d_chk) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out d_chk)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -475,6 +481,8 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
+            decimal d_chk;
+            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out d_chk) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out d_chk)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -496,6 +504,8 @@ namespace FI
             if (ef_tax_rate_1.Text.Trim().Length == 0)
                 ef_tax_rate_1.Text = "0";
 
+            decimal d_chk;
+            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out d_chk)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) / (1 + Convert.ToDecimal(this.ef_tax_rate_1.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt_1.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price_1.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()));
@@ -518,6 +528,8 @@ namespace FI
             if (ef_tax_rate_1.Text.Trim().Length == 0)
                 ef_tax_rate_1.Text = "0";
 
+            decimal d_chk;
+            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out d_chk)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) / (1 + Convert.ToDecimal(this.ef_tax_rate_1.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt_1.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price_1.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()));
