@@ -1110,11 +1110,11 @@ namespace FI
 			string s_proc_flag="";
 			int i_Col =1;
 
-			// Both tabs' status radio groups are tested together. An unchecked button in one group
-			// does not reset the other, so with tab 1 set to "全部" and tab 2 to "未处理", tab 1's
-			// query still sends "0". The flag is "" only when both groups are on "全部".
-			if (efRadioButton1.Checked || efRadioButton4.Checked) s_proc_flag="0";
-			else if (efRadioButton2.Checked || efRadioButton5.Checked) s_proc_flag="1";
+			// Only the status radio group on the showing tab is tested. The flag is "" when that
+			// group is on "全部".
+			bool b_tab1 = tabPage1.Name==efTabControl1.SelectedTab.Name;
+			if (b_tab1 ? efRadioButton1.Checked : efRadioButton4.Checked) s_proc_flag="0";
+			else if (b_tab1 ? efRadioButton2.Checked : efRadioButton5.Checked) s_proc_flag="1";
 			else s_proc_flag="";
 
 			// The request is built from whichever tab is showing, so pressing F2 queries only that
