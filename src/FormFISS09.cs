@@ -682,19 +682,37 @@ namespace FI
 		{
 			EIInfo info_in = new EIInfo();
 
-			info_in.SetColName(1, "contract_no");
-			info_in.SetColVal(1, "contract_no", (object)ef_contract_no.Text.Trim());
-			EIInfo info_out = EITuxedo.CallService("fiss09_rel",info_in);
-			if(info_out.sys_info.flag != 0)
+			if(flag == "-2")
 			{
-				efGrid1.EFRows = 1;
-				this.EFMsgInfo = info_out.sys_info.msg + ",sqlcode=" +info_out.sys_info.sqlcode;
+				this.EFMsgInfo = "没有信息可以解除!";
+				ef_args.buttonStatusHold = false;
+			}
+			else if(flag != "1")
+			{
+				this.EFMsgInfo = "请先查询后再解除!";
+				ef_args.buttonStatusHold = false;
+			}
+			else if(c_cont_stat_code != "8")
+			{
+				this.EFMsgInfo = "合约非财务结案，不能强制结案解除!!";
+				ef_args.buttonStatusHold = false;
 			}
 			else
 			{
-				query_total();
-				c_cont_stat_code = "7";
-				this.EFMsgInfo = "解除强制结案成功!";
+				info_in.SetColName(1, "contract_no");
+				info_in.SetColVal(1, "contract_no", (object)ef_contract_no.Text.Trim());
+				EIInfo info_out = EITuxedo.CallService("fiss09_rel",info_in);
+				if(info_out.sys_info.flag != 0)
+				{
+					efGrid1.EFRows = 1;
+					this.EFMsgInfo = info_out.sys_info.msg + ",sqlcode=" +info_out.sys_info.sqlcode;
+				}
+				else
+				{
+					query_total();
+					c_cont_stat_code = "7";
+					this.EFMsgInfo = "解除强制结案成功!";
+				}
 			}
 		}
 		/// <summary>
@@ -769,14 +787,12 @@ namespace FI
 			}
 			else
 			{
-				if(ef_company_code.Text.Trim() == "BSTBAAAA")
-					ef_company_code.Text = "";
-				if(ef_account_group.Text.Trim() == "AAAA")
-					ef_account_group.Text = "";
+				string company_code = ef_company_code.Text.Trim() == "BSTBAAAA" ? "" : ef_company_code.Text.Trim();
+				string account_group = ef_account_group.Text.Trim() == "AAAA" ? "" : ef_account_group.Text.Trim();
 				EIInfo info_in = new EIInfo();
 				string s_sql = "select distinct(contract_no) from tfiso01 ";
-				s_sql += "where company_code = nvl(trim('" + ef_company_code.Text.Trim().Replace("'","''") + "'),company_code) ";
-				s_sql += "and account_group = nvl(trim('" + ef_account_group.Text.Trim().Replace("'","''") + "'),account_group)  ";
+				s_sql += "where company_code = nvl(trim('" + company_code.Replace("'","''") + "'),company_code) ";
+				s_sql += "and account_group = nvl(trim('" + account_group.Replace("'","''") + "'),account_group)  ";
 				s_sql += "and group_code = nvl(trim('" + ef_group_code.Text.Trim().Replace("'","''") + "'),group_code)  ";
 				s_sql += "and group_code in(select group_code from tfisa07 where operator_code ='"+(c_formuserid == null ? "" : c_formuserid.Replace("'","''"))+"')";
 				s_sql += "order by contract_no";
