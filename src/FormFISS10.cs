@@ -823,14 +823,14 @@ namespace FI
                 return;
             }
 
-            if (ef_company_code.Text.Trim() == "BSTBAAAA") ef_company_code.Text = "";
-            if (ef_account_group.Text.Trim() == "AAAA") ef_account_group.Text = "";
+            string company_code = ef_company_code.Text.Trim() == "BSTBAAAA" ? "" : ef_company_code.Text.Trim();
+            string account_group = ef_account_group.Text.Trim() == "AAAA" ? "" : ef_account_group.Text.Trim();
 
             EI.EIInfo inInfo = new EIInfo();
             EI.EIInfo outInfo;
             string sSQL = "select distinct(order_no) from tfiss01 ";
-            string sWhere = "where company_code = nvl(trim('" + ef_company_code.Text.Trim().Replace("'", "''") + "'),company_code) ";
-            string sWhere1 = "and account_group = nvl(trim('" + ef_account_group.Text.Trim().Replace("'", "''") + "'),account_group)  ";
+            string sWhere = "where company_code = nvl(trim('" + company_code.Replace("'", "''") + "'),company_code) ";
+            string sWhere1 = "and account_group = nvl(trim('" + account_group.Replace("'", "''") + "'),account_group)  ";
             string sWhere2 = "and group_code = nvl(trim('" + ef_group_code.Text.Trim().Replace("'", "''") + "'),group_code)  ";
             string sWhere3 = "and group_code in(select group_code from tfisa07 where operator_code ='" + (c_formuserid == null ? "" : c_formuserid.Replace("'", "''")) + "')";
             string sOther = "order by order_no";
@@ -1021,7 +1021,7 @@ namespace FI
 							EFOk = true;
 						}
 					}
-					EFOk = true;
+					if (liTotalPages < 2) EFOk = true;
 				}
 				else
 					EFMsgInfo = "导出失败,错误原因:" + ef.errmsg;
