@@ -1110,6 +1110,9 @@ namespace FI
 			if (this.ef_tax_rate.Text.Trim().Length==0)
 				this.ef_tax_rate.Text="0";
 
+			decimal d_chk;
+			if (!decimal.TryParse(this.ef_sale_price.Text.Trim(), out d_chk)) return;
+
 			decimal no_tax_price=Math.Round(Convert.ToDecimal(this.ef_sale_price.Text.Trim())/(1+Convert.ToDecimal(this.ef_tax_rate.Text.Trim())),6);
 
 			this.ef_settle_tax_amt.Text = Convert.ToString(Math.Round(((Convert.ToDecimal(this.ef_sale_price.Text))-no_tax_price)*Convert.ToDecimal(this.ef_settle_wt.Text),2));
