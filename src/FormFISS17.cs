@@ -650,6 +650,10 @@ namespace FI
 		#region//主要产品销售收入表click
 		private void efGrid1_CellButtonClick(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
+			if(efGrid1.Rows[e.Row].IsNode)
+			{
+				return;
+			}
 			efTabControl1.SelectedIndex = 1;//显示TABPAGE2（明细信息）的内容
 			efTabControl1.SelectedTab.Show();
 			now_page = 1;
