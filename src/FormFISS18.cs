@@ -571,7 +571,7 @@ namespace FI
 			EI.EIInfo outInfo = EI.EITuxedo.CallService("fiss18_inq", inInfo);
 					
 			// Rows are loaded into the grid only when the first returned block has rows. Otherwise
-			// the old grid contents stay and only the message changes.
+			// the grid is cleared down to its fixed rows and the message changes.
 			if (outInfo.blk_info[0].Row > 0)
 			{
 				outInfo.GetBlockVal(this.efGrid1);
@@ -581,7 +581,10 @@ namespace FI
 				this.efGrid1.AllowEditing =false;
 			}
 			else
+			{
+				this.efGrid1.Rows.Count = this.efGrid1.Rows.Fixed;
 				this.EFMsgInfo="没有查询到记录！sqlcode="+outInfo.sys_info.sqlcode;
+			}
 		}
 		#endregion
 
