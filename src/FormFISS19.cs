@@ -274,7 +274,7 @@ namespace FI
                     efGrid1[i, "check_option"] = false;
                 if ((bool)efGrid1[i, "check_option"] == true)
                 {
-                    if (Convert.ToString(efGrid1[i, "OPERATOR_AUTHORIT"]).Trim() == "1--可增删改")
+                    if (Convert.ToString(efGrid1[i, "OPERATOR_AUTHORIT"]).Trim() == "1--可增删改" || Convert.ToString(efGrid1[i, "OPERATOR_AUTHORIT"]).Trim() == "1")
                         efGrid1[i, "OPERATOR_AUTHORIT"] = "1";
                     else
                         efGrid1[i, "OPERATOR_AUTHORIT"] = "0";
@@ -330,7 +330,7 @@ namespace FI
                     efGrid1[i, "check_option"] = false;
                 if ((bool)efGrid1[i, "check_option"] == true)
                 {
-                    if (Convert.ToString(efGrid1[i, "OPERATOR_AUTHORIT"]).Trim() == "1--可增删改")
+                    if (Convert.ToString(efGrid1[i, "OPERATOR_AUTHORIT"]).Trim() == "1--可增删改" || Convert.ToString(efGrid1[i, "OPERATOR_AUTHORIT"]).Trim() == "1")
                         efGrid1[i, "OPERATOR_AUTHORIT"] = "1";
                     else
                         efGrid1[i, "OPERATOR_AUTHORIT"] = "0";
