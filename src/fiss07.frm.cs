@@ -298,10 +298,12 @@ namespace FI
 			}
 			else
 			{
-				// The second tab checks only that a record number is present. The status is not
-				// tested here, so status "6" does not block a change on this tab.
+				// The second tab checks that a record number is present, and status "6" blocks a
+				// change on this tab.
 				if (ef_three_ready_no_1.Text.Trim().Length==0)
 					EFMsgInfo="请先以结齐单号进行查询，再修改. 按确认或取消继续……";
+				else if(c_three_ready_status=="6") 
+					EFMsgInfo="已经结算了，无法修改.按确认或取消继续……";
 				else
 					initstatus(32);
 			}
