@@ -1086,16 +1086,16 @@ namespace FI
 			}
 
 			//测试帐套的下拉
-			if(ef_company_code.Text.Trim()=="BSTBAAAA") ef_company_code.Text="";
-			if(ef_account_group.Text.Trim()=="AAAA") ef_account_group.Text="";
+			string company_code=ef_company_code.Text.Trim()=="BSTBAAAA" ? "" : ef_company_code.Text.Trim();
+			string account_group=ef_account_group.Text.Trim()=="AAAA" ? "" : ef_account_group.Text.Trim();
 	
 			EI.EIInfo blkInfo=new EI.EIInfo();
 			EI.EIInfo outBlkInfo;
 			//下拉查询合同号
 			string sql_query;
 			sql_query="select distinct(order_no) from tfiss03 ";
-			sql_query+="where company_code = nvl(trim('"+ef_company_code.Text.Trim().Replace("'","''")+"'),company_code) ";//公司代码
-			sql_query+="and account_group = nvl(trim('"+ef_account_group.Text.Trim().Replace("'","''")+"'),account_group)  ";//主办单位代码
+			sql_query+="where company_code = nvl(trim('"+company_code.Replace("'","''")+"'),company_code) ";//公司代码
+			sql_query+="and account_group = nvl(trim('"+account_group.Replace("'","''")+"'),account_group)  ";//主办单位代码
 			sql_query+="and group_code = nvl(trim('"+ef_group_code.Text.Trim().Replace("'","''")+"'),group_code)  ";//机构代码
 			sql_query+="and group_code in(select group_code from tfisa07 where operator_code ='"+(c_formuserid==null?"":c_formuserid.Replace("'","''"))+"')"; 
 			sql_query+="order by order_no"; 
@@ -1124,16 +1124,16 @@ namespace FI
 			}
 
 			//测试帐套的下拉
-			if(ef_company_code.Text.Trim()=="BSTBAAAA") ef_company_code.Text="";
-			if(ef_account_group.Text.Trim()=="AAAA") ef_account_group.Text="";
+			string company_code=ef_company_code.Text.Trim()=="BSTBAAAA" ? "" : ef_company_code.Text.Trim();
+			string account_group=ef_account_group.Text.Trim()=="AAAA" ? "" : ef_account_group.Text.Trim();
 	
 			EI.EIInfo blkInfo=new EI.EIInfo();
 			EI.EIInfo outBlkInfo;
 			//下拉查询合约号
 			string sql_query;
 			sql_query="select distinct(contract_no) from tfiss03 ";
-			sql_query+="where company_code = nvl(trim('"+ef_company_code.Text.Trim().Replace("'","''")+"'),company_code) ";//公司代码
-			sql_query+="and account_group = nvl(trim('"+ef_account_group.Text.Trim().Replace("'","''")+"'),account_group)  ";//主办单位代码
+			sql_query+="where company_code = nvl(trim('"+company_code.Replace("'","''")+"'),company_code) ";//公司代码
+			sql_query+="and account_group = nvl(trim('"+account_group.Replace("'","''")+"'),account_group)  ";//主办单位代码
 			sql_query+="and group_code = nvl(trim('"+ef_group_code.Text.Trim().Replace("'","''")+"'),group_code)  ";//机构代码
 			sql_query+="and group_code in(select group_code from tfisa07 where operator_code ='"+(c_formuserid==null?"":c_formuserid.Replace("'","''"))+"')"; 
 			sql_query+="order by contract_no"; 
