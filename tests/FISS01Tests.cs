@@ -95,6 +95,8 @@ namespace FI.Tests
 			{
 				Press(form, "F2");
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
+				CellButton(grid, grid.Rows.Count - 1, grid.Cols["THREE_READY_NO"].Index);
+				Assert.False(Find<Control>(form, "efGroupBox3").Visible);
 				CellButton(grid, 1, grid.Cols["THREE_READY_NO"].Index);
 				Assert.Equal("明细信息查询成功！", form.EFMsgInfo);
 				Assert.True(Find<Control>(form, "efGroupBox3").Visible);

@@ -73,6 +73,7 @@ namespace FI.Tests
 			TestKit.Pick(2);
 			TestKit.DropDown(order);
 			Assert.Equal("O7C2", order.Text);
+			Assert.Equal("BSTBAAAA", TestKit.Find<EFComboBox>(form, "ef_company_code").Text);
 			form.Close();
 		}
 	}

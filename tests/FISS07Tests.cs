@@ -103,6 +103,7 @@ namespace FI.Tests
 				Assert.Equal("I6U1", Text(form, "ef_settle_user_code"));
 				Assert.Equal("1,130.00", Text(form, "ef_settle_total_amt"));
 				Press(form, "F4");
+				Set(form, "ef_settle_wt", "-");
 				Set(form, "ef_settle_wt", "20");
 				Press(form, "确认");
 				Assert.Equal("I6U1|||I61|6A|20.000|吨|2000.00|", Row("RGI60001"));
@@ -158,6 +159,7 @@ namespace FI.Tests
 				Press(form, "F4");
 				typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<CheckBox>(form, "efCheckBox1"), new object[] { System.EventArgs.Empty });
 				Choose(form, "ef_settle_user_code_2", "I6U2");
+				Set(form, "ef_settle_wt_1", "-");
 				Set(form, "ef_settle_wt_1", "8");
 				Press(form, "确认");
 				Assert.Equal("I6U2||||Z|8.000|吨|800.00|", Row("JWI60001"));

@@ -52,6 +52,19 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void Tab1_F2_reads_only_its_own_status_radio()
+		{
+			Seed();
+			Sql("update tfiss01 set proc_flag = '1' where three_ready_no = 'RGI60003'");
+			using (EFForm form = Open(0))
+			{
+				Find<RadioButton>(form, "efRadioButton4").Checked = true;
+				Press(form, "F2");
+				Assert.Equal(6, Find<EFGrid>(form, "efGrid2").Rows.Count);
+			}
+		}
+
+		[Fact]
 		public void Tab2_F2_pages_the_extra_price_slips_with_subtotals_per_kind()
 		{
 			Seed();

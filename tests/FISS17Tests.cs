@@ -115,6 +115,8 @@ namespace FI.Tests
 			{
 				Press(form, "F2");
 				EFGrid grid = Find<EFGrid>(form, "efGrid1");
+				CellButton(grid, grid.Rows.Count - 1, grid.Cols["GROUP_CNAME"].Index);
+				Assert.Equal(0, Find<TabControl>(form, "efTabControl1").SelectedIndex);
 				CellButton(grid, 1, grid.Cols["GROUP_CNAME"].Index);
 				EFGrid slips = Find<EFGrid>(form, "efGrid3");
 				Label page = Find<Label>(form, "ef_pagemsg");

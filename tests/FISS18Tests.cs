@@ -50,5 +50,17 @@ namespace FI.Tests
 				Assert.Equal("你已经输入备注信息，请打印！", form.EFMsgInfo);
 			}
 		}
+
+		[Fact]
+		public void F3_keeps_the_remark_closed_when_nothing_is_found()
+		{
+			using (EFForm form = Open())
+			{
+				Find<ComboBox>(form, "ef_account_group").Text = "I9XX";
+				Press(form, "F3");
+				Assert.Equal("未查询到资金回笼信息,不可输入备注!", form.EFMsgInfo);
+				Assert.True(Find<TextBox>(form, "ef_remark").ReadOnly);
+			}
+		}
 	}
 }

@@ -219,6 +219,7 @@ namespace FI.Tests
 			Assert.Equal("33,900.00", TestKit.Find<EFTextBox>(form, "ef_settle_total_amt").Text);
 			Assert.Equal("3100001", Grid(form)[1, "invoice_no"]);
 			Assert.Equal("2.0*1250", Grid(form, "efGrid2")[1, "spec"]);
+			TestKit.Find<EFTextBox>(form, "ef_sale_price").Text = "-";
 			TestKit.Find<EFTextBox>(form, "ef_sale_price").Text = "1243";
 			Assert.Equal("4290.00", TestKit.Find<EFTextBox>(form, "ef_settle_tax_amt").Text);
 			TestKit.Key(form, "F3");
