@@ -412,8 +412,7 @@ namespace FI
             if (ef_hoist_expense.Text.Trim().Length == 0)
                 ef_hoist_expense.Text = "0";
 
-            decimal d_chk;
-            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out d_chk) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out d_chk)) return;
+            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out _) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out _)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -435,8 +434,7 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
-            decimal d_chk;
-            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out d_chk) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out d_chk)) return;
+            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out _) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out _)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -458,8 +456,7 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
-            decimal d_chk;
-            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out d_chk) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out d_chk)) return;
+            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out _) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out _)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -481,8 +478,7 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
-            decimal d_chk;
-            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out d_chk) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out d_chk)) return;
+            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out _) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out _)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -504,8 +500,7 @@ namespace FI
             if (ef_tax_rate_1.Text.Trim().Length == 0)
                 ef_tax_rate_1.Text = "0";
 
-            decimal d_chk;
-            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out d_chk)) return;
+            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out _)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) / (1 + Convert.ToDecimal(this.ef_tax_rate_1.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt_1.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price_1.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()));
@@ -528,8 +523,7 @@ namespace FI
             if (ef_tax_rate_1.Text.Trim().Length == 0)
                 ef_tax_rate_1.Text = "0";
 
-            decimal d_chk;
-            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out d_chk)) return;
+            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out _)) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) / (1 + Convert.ToDecimal(this.ef_tax_rate_1.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt_1.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price_1.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()));

@@ -17,8 +17,7 @@ namespace FI
             if (ef_sale_price_1.Text.Trim().Length == 0) ef_sale_price_1.Text = "0";
             if (ef_settle_wt_1.Text.Trim().Length == 0) ef_settle_wt_1.Text = "0";
             if (ef_tax_rate_1.Text.Trim().Length == 0) ef_tax_rate_1.Text = "0";
-            decimal d_chk;
-            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out d_chk) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out d_chk)) return;
+            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out _)) return;
             decimal d_noTaxPrice = Math.Round(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate_1.Text.Trim()) / 100), 2);
             ef_settle_tax_amt_1.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price_1.Text.Trim()) - d_noTaxPrice) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()));
             ef_settle_amt_1.Text = Convert.ToString(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()) - Convert.ToDecimal(ef_settle_tax_amt_1.Text));
@@ -32,8 +31,7 @@ namespace FI
             reInfo.SetColVal(1, "code_class", "SO46");
             EIInfo outInfo = EITuxedo.CallService("ep02_inq", reInfo);
 
-            EIInfo outInfo3 = outInfo;
-            int iItem = outInfo3.GetDropDownChoice(EF.EFFunction.EFGetRectangle(ef_wt_unit), 10, new object[] { "code", "code_desc_1_content" });
+            int iItem = outInfo.GetDropDownChoice(EF.EFFunction.EFGetRectangle(ef_wt_unit), 10, new object[] { "code", "code_desc_1_content" });
             if (iItem != -1)
             {
                 ef_wt_unit.Items.Clear();
@@ -51,8 +49,7 @@ namespace FI
             reInfo.SetColVal(1, "code_class", "SO46");
             EIInfo outInfo = EITuxedo.CallService("ep02_inq", reInfo);
 
-            EIInfo outInfo3 = outInfo;
-            int iItem = outInfo3.GetDropDownChoice(EF.EFFunction.EFGetRectangle(ef_wt_unit_1), 10, new object[] { "code", "code_desc_1_content" });
+            int iItem = outInfo.GetDropDownChoice(EF.EFFunction.EFGetRectangle(ef_wt_unit_1), 10, new object[] { "code", "code_desc_1_content" });
             if (iItem != -1)
             {
                 ef_wt_unit_1.Items.Clear();

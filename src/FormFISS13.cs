@@ -448,8 +448,7 @@ namespace FI
 				
 				if (efj_inq !=null)
 				{
-					EIInfo ef_ls=efj_inq;
-					i_choice = ef_ls.GetDropDownChoice(EFFunction.EFGetRectangle(this.efGrid1, e.Row, e.Col), 10, new Object[] {"PRODUCT_CODE", "PRODUCT_CODE_CNAME"});				
+					i_choice = efj_inq.GetDropDownChoice(EFFunction.EFGetRectangle(this.efGrid1, e.Row, e.Col), 10, new Object[] {"PRODUCT_CODE", "PRODUCT_CODE_CNAME"});				
 					if (i_choice!=-1)
 					{
 						this.efGrid1[e.Row,"product_code"]=efj_inq.GetColVal(i_choice,"product_code");
@@ -517,8 +516,7 @@ namespace FI
 				ein_parm=EITuxedo.CallService("ed_dyn_sql",ein_inq);
 				if (ein_parm.blk_info[0].Row>0)
 				{
-					EIInfo ef_ls=ein_parm;
-					ii_choice = ef_ls.GetDropDownChoice(EFFunction.EFGetRectangle(this.efGrid1, e.Row, e.Col), 10, new Object[] {"CATEGORY_CODE", "CATEGORY_CNAME"});				
+					ii_choice = ein_parm.GetDropDownChoice(EFFunction.EFGetRectangle(this.efGrid1, e.Row, e.Col), 10, new Object[] {"CATEGORY_CODE", "CATEGORY_CNAME"});				
 					if (ii_choice!=-1)
 					{
 						this.efGrid1[e.Row,"CATEGORY_CODE"]=ein_parm.GetColVal(ii_choice,"CATEGORY_CODE");

@@ -1110,8 +1110,7 @@ namespace FI
 			if (this.ef_tax_rate.Text.Trim().Length==0)
 				this.ef_tax_rate.Text="0";
 
-			decimal d_chk;
-			if (!decimal.TryParse(this.ef_sale_price.Text.Trim(), out d_chk)) return;
+			if (!decimal.TryParse(this.ef_sale_price.Text.Trim(), out _)) return;
 
 			decimal no_tax_price=Math.Round(Convert.ToDecimal(this.ef_sale_price.Text.Trim())/(1+Convert.ToDecimal(this.ef_tax_rate.Text.Trim())),6);
 
@@ -1198,8 +1197,7 @@ namespace FI
 			}
 			else
 			{
-				EIInfo l_info = info_res;
-				int intChoiceRetValue = l_info.GetDropDownChoice(EFFunction.EFGetRectangle(this.ef_formate_invoice_no),10,"formate_invoice_no","contract_no","order_no");
+				int intChoiceRetValue = info_res.GetDropDownChoice(EFFunction.EFGetRectangle(this.ef_formate_invoice_no),10,"formate_invoice_no","contract_no","order_no");
 				if (intChoiceRetValue != -1)
 					this.ef_formate_invoice_no.Text = info_res.GetColVal(intChoiceRetValue,"formate_invoice_no");
 				else

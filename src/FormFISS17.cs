@@ -626,7 +626,7 @@ namespace FI
 			EI.EIInfo result = EI.EITuxedo.CallService("fiss17_ins",info);
 			if(result.blk_info[0].Row > 0)
 			{
-				result.GetBlockVal((EF.EFGrid)efGrid1);
+				result.GetBlockVal(efGrid1);
 				this.EFMsgInfo = result.sys_info.msg+"查询到"+result.blk_info[0].row+"条记录!";
 			}
 			else
@@ -694,7 +694,7 @@ namespace FI
 				efGrid3.Subtotal(C1.Win.C1FlexGrid.AggregateEnum.Clear);
 				efGrid3.SubtotalPosition = SubtotalPositionEnum.BelowData;
 				#endregion
-				result.GetBlockVal((EF.EFGrid)efGrid3);
+				result.GetBlockVal(efGrid3);
 				efGrid3.Tree.Column=5;
 				efGrid3.Subtotal(AggregateEnum.Sum,0,2,2,efGrid3.Cols["SETTLE_WT"].Index,"总计:");
 				efGrid3.Subtotal(AggregateEnum.Sum,0,2,2,efGrid3.Cols["SETTLE_TAX_AMT"].Index,"总计:");
@@ -814,7 +814,7 @@ namespace FI
 				efGrid1.SubtotalPosition = SubtotalPositionEnum.BelowData;
 				efGrid1.Styles.Highlight.BackColor=Color.Magenta;
 				#endregion
-				result.GetBlockVal((EF.EFGrid)efGrid1);
+				result.GetBlockVal(efGrid1);
 				if(efRadioButton1.Checked==true)
 				{
 					efGrid1.Tree.Column = 3;
