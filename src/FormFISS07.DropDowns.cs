@@ -398,6 +398,21 @@ namespace FI
             Class_ini.产副品(ef_product_code_1, c_company_code);
         }
 
+        /// <summary>
+        /// 金额框都是数字时才重算（如只输入了负号则不算）
+        /// </summary>
+        private bool amounts_are_numbers()
+        {
+            return decimal.TryParse(ef_sale_price.Text.Trim(), out _) && decimal.TryParse(ef_tax_rate.Text.Trim(), out _)
+                && decimal.TryParse(ef_settle_wt.Text.Trim(), out _) && decimal.TryParse(ef_hoist_expense.Text.Trim(), out _);
+        }
+
+        private bool amounts_are_numbers_1()
+        {
+            return decimal.TryParse(ef_sale_price_1.Text.Trim(), out _) && decimal.TryParse(ef_tax_rate_1.Text.Trim(), out _)
+                && decimal.TryParse(ef_settle_wt_1.Text.Trim(), out _);
+        }
+
         private void ef_hoist_expense_TextChanged(object sender, EventArgs e)
         {
             if (ef_sale_price.Text.Trim().Length == 0)
@@ -412,7 +427,7 @@ namespace FI
             if (ef_hoist_expense.Text.Trim().Length == 0)
                 ef_hoist_expense.Text = "0";
 
-            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out _) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out _)) return;
+            if (!amounts_are_numbers()) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -434,7 +449,7 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
-            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out _) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out _)) return;
+            if (!amounts_are_numbers()) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -456,7 +471,7 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
-            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out _) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out _)) return;
+            if (!amounts_are_numbers()) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -478,7 +493,7 @@ namespace FI
             if (ef_tax_rate.Text.Trim().Length == 0)
                 ef_tax_rate.Text = "0";
 
-            if (!decimal.TryParse(ef_sale_price.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt.Text.Trim(), out _) || !decimal.TryParse(ef_hoist_expense.Text.Trim(), out _)) return;
+            if (!amounts_are_numbers()) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt.Text.Trim()));
@@ -500,7 +515,7 @@ namespace FI
             if (ef_tax_rate_1.Text.Trim().Length == 0)
                 ef_tax_rate_1.Text = "0";
 
-            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out _)) return;
+            if (!amounts_are_numbers_1()) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) / (1 + Convert.ToDecimal(this.ef_tax_rate_1.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt_1.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price_1.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()));
@@ -523,7 +538,7 @@ namespace FI
             if (ef_tax_rate_1.Text.Trim().Length == 0)
                 ef_tax_rate_1.Text = "0";
 
-            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out _)) return;
+            if (!amounts_are_numbers_1()) return;
             decimal F_不含税金额 = Math.Round(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) / (1 + Convert.ToDecimal(this.ef_tax_rate_1.Text.Trim()) / 100), 2); //--不含税金额
 
             ef_settle_tax_amt_1.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price_1.Text.Trim()) - F_不含税金额) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()));

@@ -17,7 +17,7 @@ namespace FI
             if (ef_sale_price_1.Text.Trim().Length == 0) ef_sale_price_1.Text = "0";
             if (ef_settle_wt_1.Text.Trim().Length == 0) ef_settle_wt_1.Text = "0";
             if (ef_tax_rate_1.Text.Trim().Length == 0) ef_tax_rate_1.Text = "0";
-            if (!decimal.TryParse(ef_sale_price_1.Text.Trim(), out _) || !decimal.TryParse(ef_tax_rate_1.Text.Trim(), out _) || !decimal.TryParse(ef_settle_wt_1.Text.Trim(), out _)) return;
+            if (!amounts_are_numbers_1()) return;
             decimal d_noTaxPrice = Math.Round(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) / (1 + Convert.ToDecimal(ef_tax_rate_1.Text.Trim()) / 100), 2);
             ef_settle_tax_amt_1.Text = Convert.ToString((Convert.ToDecimal(ef_sale_price_1.Text.Trim()) - d_noTaxPrice) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()));
             ef_settle_amt_1.Text = Convert.ToString(Convert.ToDecimal(ef_sale_price_1.Text.Trim()) * Convert.ToDecimal(ef_settle_wt_1.Text.Trim()) - Convert.ToDecimal(ef_settle_tax_amt_1.Text));
