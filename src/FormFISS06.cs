@@ -490,9 +490,9 @@ namespace FI
 				//组织机构
 				this.ef_company_code.Tag="1";this.ef_company_cname.Tag="1";
 				this.ef_account_group.Tag="1";this.ef_account_group_cname.Tag="1";
-				// Changing any selector clears the result grid, so a stale result is never
-				// uploaded under new criteria.
-				Class_ini.clear(this.efGroupBox1);
+				// Changing any selector clears the query fields whose Tag is not "1", so an
+				// organisation of the previous selection is not used with the new one.
+				Class_ini.clear(this.efGroupBox2);
 				EFMsgInfo=Class_ini.可操作机构(this.ef_company_code.Text.Trim(),this.ef_account_group.Text.Trim(),EF.EF_Args.formUserId,ef_group_code,this.ef_group_cname);	
 			}
 		}
@@ -502,7 +502,7 @@ namespace FI
 			//账务组织
 			this.ef_company_code.Tag="1";this.ef_company_cname.Tag="1";
 			this.ef_group_code.Tag="0";this.ef_group_cname.Tag="0";
-			Class_ini.clear(this.efGroupBox1);
+			Class_ini.clear(this.efGroupBox2);
 			
 			if(this.ef_company_code.Text.ToString().Trim().Length==0)
 			{ 
@@ -518,7 +518,7 @@ namespace FI
 			//可操作帐套
 			this.ef_group_code.Tag="0";this.ef_group_cname.Tag="0";			
 			this.ef_account_group.Tag="0";this.ef_account_group_cname.Tag="0";
-			Class_ini.clear(this.efGroupBox1);
+			Class_ini.clear(this.efGroupBox2);
 			Class_ini.可操作帐套(c_company_code,EF.EF_Args.formUserId,ef_company_code,ef_company_cname);	
 		}
 		private string charTostring(char[] charArray)

@@ -510,7 +510,7 @@ namespace FI
 		{
 			ef_account_group.Tag = "0" ;
 			ef_account_group_cname.Tag = "0";
-			Class_ini.clear(efGroupBox1);
+			Class_ini.clear(efGroupBox2);
 			Class_ini.可操作帐套(c_company_code,EF_Args.formUserId, ef_company_code, ef_company_cname);
 
 		}
@@ -519,7 +519,7 @@ namespace FI
 		{
 			ef_company_code.Tag = "1";
 			ef_company_cname.Tag = "1";
-			Class_ini.clear(efGroupBox1);
+			Class_ini.clear(efGroupBox2);
 			if (ef_company_code.Text.ToString().Trim().Length == 0)
 			{
 				EFMsgInfo = "请先选择可操作帐套！";

@@ -128,6 +128,12 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void Fiss06AnotherCompanyDropsTheGroup()
+		{
+			Maintenance.AnotherCompanyDropsTheGroup("FISS06");
+		}
+
+		[Fact]
 		public void Fiss06CancelUnticks()
 		{
 			EFForm form = Fiss06(Path.Combine(Path.GetTempPath(), "fiss06_test.txt"));

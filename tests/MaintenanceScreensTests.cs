@@ -404,6 +404,12 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void AnotherCompanyDropsTheGroup()
+		{
+			Maintenance.AnotherCompanyDropsTheGroup("FISS22");
+		}
+
+		[Fact]
 		public void QueryShowsTheGroupsPairs()
 		{
 			using (EFForm form = Seeded())
