@@ -1716,7 +1716,7 @@ namespace FI
 
 		private void clear()
 		{
-			ef_order_no.Text = "" ;
+			efTB_order_no.Text = "" ;
 			ef_order_type_code.Text = "" ;
 			ef_prod_cname.Text = "" ;
 			ef_settle_user_code_1.Text = "" ;

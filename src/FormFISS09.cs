@@ -871,6 +871,7 @@ namespace FI
 					ef_lack_amt.Text = "";
 					ef_settle_method.Text = "";
 					ef_cont_stat_name.Text = "";
+					efGrid1.EFRows = 1;
 					this.EFMsgInfo = "未查询到信息!";
 					flag = "-2";
 					return;

@@ -704,6 +704,10 @@ namespace FI
 
 		private void efGrid1_CellButtonClick(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
+			if(efGrid1.Rows[e.Row].IsNode)
+			{
+				return;
+			}
 			EI.EIInfo inInfo = new EI.EIInfo();
 			EI.EIInfo outInfo;
 			int s_row = efGrid1.RowSel;

@@ -664,6 +664,10 @@ namespace FI
 	#region//查询
 		private void query(int now_page)
 		{
+			if(efGrid1.RowSel < efGrid1.Rows.Fixed || efGrid1.Rows[efGrid1.RowSel].IsNode)
+			{
+				return;
+			}
 			this.EFMsgInfo = "";
 			EI.EIInfo info = new EI.EIInfo();
 			EI.EIInfo result;

@@ -109,6 +109,23 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void Slip_button_with_no_detail_clears_the_detail_not_the_order_filter()
+		{
+			using (EFForm form = Open())
+			{
+				Find<ComboBox>(form, "ef_order_no").Text = "I5HT1";
+				Press(form, "F2");
+				EFGrid grid = Find<EFGrid>(form, "efGrid1");
+				CellButton(grid, 1, grid.Cols["THREE_READY_NO"].Index);
+				Sql("delete from tfiss01 where three_ready_no = 'I5JQ0003'");
+				CellButton(grid, 2, grid.Cols["THREE_READY_NO"].Index);
+				Assert.StartsWith("没有查询到记录！", form.EFMsgInfo);
+				Assert.Equal("I5HT1", Find<ComboBox>(form, "ef_order_no").Text);
+				Assert.Equal("", Find<TextBox>(form, "efTB_order_no").Text);
+			}
+		}
+
+		[Fact]
 		public void F3_audits_the_ticked_slips()
 		{
 			using (EFForm form = Open())

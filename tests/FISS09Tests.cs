@@ -52,6 +52,19 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void F2_on_an_unknown_contract_empties_the_orders()
+		{
+			Seed();
+			using (EFForm form = Query("I9C0001"))
+			{
+				Find<ComboBox>(form, "ef_contract_no").Text = "I9C0009";
+				Press(form, "F2");
+				Assert.Equal("未查询到信息!", form.EFMsgInfo);
+				Assert.Equal(1, Find<EFGrid>(form, "efGrid1").Rows.Count);
+			}
+		}
+
+		[Fact]
 		public void F3_force_closes_a_business_closed_contract()
 		{
 			Seed();

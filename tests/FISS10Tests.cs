@@ -65,6 +65,19 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void SlipButtonOnTheTotalRowDoesNothing()
+		{
+			EFForm form = Seed();
+			EFGrid grid = TestKit.Find<EFGrid>(form, "efGrid1");
+			TestKit.Key(form, "F2");
+			grid[2, "check_option"] = true;
+			TestKit.CellButton(grid, 21, "three_ready_no");
+			Assert.Equal(true, grid[2, "check_option"]);
+			Assert.Equal(0, TestKit.Find<System.Windows.Forms.TabControl>(form, "efTabControl1").SelectedIndex);
+			form.Close();
+		}
+
+		[Fact]
 		public void ExportAllPagesToExcel()
 		{
 			EFForm form = Seed();

@@ -105,6 +105,22 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void Page_buttons_do_nothing_without_a_data_row_chosen()
+		{
+			SeedStats("1");
+			using (EFForm form = Open())
+			{
+				Find<TabControl>(form, "efTabControl1").SelectedIndex = 1;
+				Press(form, "ef_frist");
+				Press(form, "F2");
+				EFGrid grid = Find<EFGrid>(form, "efGrid1");
+				grid.Select(grid.Rows.Count - 1, grid.Cols["GROUP_CNAME"].Index);
+				Press(form, "ef_end");
+				Assert.Equal("查询到3条记录!", form.EFMsgInfo);
+			}
+		}
+
+		[Fact]
 		public void Row_button_drills_down_to_the_slips_page_by_page()
 		{
 			SeedStats("1");
