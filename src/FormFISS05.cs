@@ -649,10 +649,6 @@ namespace FI
 				return;
 			}
 
-			// Both names are overwritten with the logged-in user's name, so the two checks below
-			// fail only when that name is blank.
-			ef_money_person.Text=EF.EF_Args.formUserName.ToString().Trim();
-			ef_audit_person.Text=EF.EF_Args.formUserName.ToString().Trim();
 			if(ef_money_person.Text.Trim().Equals(""))
 			{
 				EFMsgInfo="请输入开票人姓名！";

@@ -519,12 +519,12 @@ namespace FI
       that_in.SetBlockVal(efGrid2);
       EIInfo that_out =null;
       that_out = EITuxedo.CallService("fiss21_del",that_in);
+      // The grids are reloaded whether or not the delete succeeded, before its message is shown.
+      Query();
       if(that_out.sys_info.flag == 0)
         EFMsgInfo = "提示：删除成功...";
       else
         EFMsgInfo = "提示：操作失败"+that_out.sys_info.msg+"，sqlcode = "+that_out.sys_info.sqlcode;
-      // The grids are reloaded whether or not the delete succeeded.
-      Query();
     }
 
     private void efComboBoxaccount_name_EFDropDownEvent(object sender, System.EventArgs e)

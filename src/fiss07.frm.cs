@@ -231,17 +231,16 @@ namespace FI
 				return;	
 			}
 
-			// The record number returned by the service is kept in c_three_ready_no, and the
-			// status is set to "4", the same value the change and delete pre-checks require before
+			// The status is set to "4", the same value the change and delete pre-checks require before
 			// they let the user go on. A fresh insert can therefore be changed or deleted at once
 			// without a new query.
-			c_three_ready_no=bb.GetColVal(1,"three_ready_no");
 			c_three_ready_status="4"; //在途
 
 			// Only the number field of the active tab is updated. The other tab keeps whatever it
-			// showed before.
+			// showed before, and c_three_ready_no keeps tab 1's number.
 			if (efTabControl1.SelectedTab.Name=="tabPage1") 
 			{
+				c_three_ready_no=bb.GetColVal(1,"three_ready_no");
 				ef_three_ready_no.Text=bb.GetColVal(1,"three_ready_no");
 			}
 			else
@@ -466,7 +465,8 @@ namespace FI
 				ef_args.buttonStatusHold=true;
 				return;		
 			}
-			c_three_ready_no=bb.GetColVal(1,"three_ready_no");
+			if (efTabControl1.SelectedTab.Name=="tabPage1")
+				c_three_ready_no=bb.GetColVal(1,"three_ready_no");
 			c_three_ready_status="4"; //在途
 			initstatus(21);
 			initstatus(22);

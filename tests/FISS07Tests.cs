@@ -51,6 +51,16 @@ namespace FI.Tests
 
 		private static void Set(Form form, string name, string text) { Find<Control>(form, name).Text = text; }
 
+		/// <summary>on the tab whose boxes end in tab ("" or "_1"): company, account group and organisation set, the slip picked, F2</summary>
+		private static void Query(Form form, string tab, string no)
+		{
+			Set(form, "ef_company_code" + tab, "BSTBAAAA");
+			Set(form, "ef_account_group" + tab, "I6AG");
+			Set(form, "ef_group_code" + tab, "I6G1");
+			Choose(form, "ef_three_ready_no" + tab, no);
+			Press(form, "F2");
+		}
+
 		private static string Row(string no)
 		{
 			string[] cols = { "settle_user_code", "order_no", "contract_no", "receive_usage_code", "prod_code", "settle_wt", "wt_unit", "settle_amt", "product_code" };
@@ -94,11 +104,7 @@ namespace FI.Tests
 			SeedSlip("RGI60001", "6A");
 			using (EFForm form = Start("FISS07"))
 			{
-				Set(form, "ef_company_code", "BSTBAAAA");
-				Set(form, "ef_account_group", "I6AG");
-				Set(form, "ef_group_code", "I6G1");
-				Choose(form, "ef_three_ready_no", "RGI60001");
-				Press(form, "F2");
+				Query(form, "", "RGI60001");
 				Assert.Equal("查询成功！", form.EFMsgInfo);
 				Assert.Equal("I6U1", Text(form, "ef_settle_user_code"));
 				Assert.Equal("1,130.00", Text(form, "ef_settle_total_amt"));
@@ -150,11 +156,7 @@ namespace FI.Tests
 			using (EFForm form = Start("FISS07"))
 			{
 				Find<TabControl>(form, "efTabControl1").SelectedIndex = 1;
-				Set(form, "ef_company_code_1", "BSTBAAAA");
-				Set(form, "ef_account_group_1", "I6AG");
-				Set(form, "ef_group_code_1", "I6G1");
-				Choose(form, "ef_three_ready_no_1", "JWI60001");
-				Press(form, "F2");
+				Query(form, "_1", "JWI60001");
 				Assert.Equal("Z", Text(form, "ef_rebate_kind"));
 				Press(form, "F4");
 				typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<CheckBox>(form, "efCheckBox1"), new object[] { System.EventArgs.Empty });
@@ -166,6 +168,25 @@ namespace FI.Tests
 				Key(form, "F5");
 				Assert.Null(Row("JWI60001"));
 				Assert.Equal("", Text(form, "ef_three_ready_no_1"));
+			}
+		}
+
+		[Fact]
+		public void Tab1_F4_keeps_its_slip_after_a_save_on_tab_2()
+		{
+			Seed();
+			SeedSlip("RGI60001", "6A");
+			SeedSlip("JWI60001", "Z");
+			using (EFForm form = Start("FISS07"))
+			{
+				Query(form, "", "RGI60001");
+				TabControl tabs = Find<TabControl>(form, "efTabControl1");
+				tabs.SelectedIndex = 1;
+				Query(form, "_1", "JWI60001");
+				Key(form, "F4");
+				tabs.SelectedIndex = 0;
+				Press(form, "F4");
+				Assert.Equal("RGI60001", Text(form, "ef_three_ready_no"));
 			}
 		}
 

@@ -81,5 +81,20 @@ namespace FI.Tests
 			Assert.Contains("K21U3", Codes(TestKit.Find<EFGrid>(form, "efGrid1")));
 			form.Close();
 		}
+
+		[Fact]
+		public void F5ShowsARefusedDelete()
+		{
+			EFForm form = Start();
+			TestKit.Key(form, "F2");
+			Tick(TestKit.Find<EFGrid>(form, "efGrid2"), "K21U3");
+			TestKit.Sql("create trigger tfiss21_refuse before delete on tfiss21 for each row signal sqlstate '45000' set message_text = 'refused'");
+			try { TestKit.Key(form, "F5"); }
+			finally { TestKit.Sql("drop trigger tfiss21_refuse"); }
+
+			Assert.StartsWith("提示：操作失败", form.EFMsgInfo);
+			Assert.Equal(new[] { "K21U3" }, Codes(TestKit.Find<EFGrid>(form, "efGrid2")));
+			form.Close();
+		}
 	}
 }

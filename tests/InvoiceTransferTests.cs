@@ -70,13 +70,14 @@ namespace FI.Tests
 			File.Delete(file);
 			EFForm form = Fiss05(false);
 			TickAll(Grid(form));
+			TestKit.Find<EFTextBox>(form, "ef_money_person").Text = "开票员";
 			TestKit.WhenFileDialog(file);
 			TestKit.Key(form, "F3");
 			Assert.Equal("下载成功!", form.EFMsgInfo);
 			string[] lines = File.ReadAllLines(file);
 			Assert.Equal("SJJK0101~~销售单据传入", lines[0]);
 			Assert.Equal("//单据1", lines[1]);
-			Assert.Equal("T8F01~~2~~上海钢贸有限公司~~3101~~浦东1号~~工行~~~~财务一~~财务一", lines[2]);
+			Assert.Equal("T8F01~~2~~上海钢贸有限公司~~3101~~浦东1号~~工行~~~~财务一~~开票员", lines[2]);
 			Assert.StartsWith("热轧板~~吨~~2.0*1250~~10.000~~1130", lines[3]);
 			Assert.Equal("//单据2", lines[5]);
 			Assert.Equal(8, lines.Length);
