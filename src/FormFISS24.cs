@@ -1060,17 +1060,20 @@ namespace FI
 			else
 			{
 				this.efGrid2.Cols["amount"].AllowEditing=true;
+				for(int i=1;i<this.efGrid2.Rows.Count;i++)
+					this.efGrid2[i,"check_option"]=false;
+				this.efGrid2[this.efGrid2.Row,"check_option"]=true;
+				EFMsgInfo="请分配你要分配的票据信息..........";
 			}
-			this.efGrid2[this.efGrid2.Row,"check_option"]=true;
-			EFMsgInfo="请分配你要分配的票据信息..........";
 		}
 		private void FormFISS24_EF_DO_F3(object sender, EF.EF_Args e)
 		{
 			if(this.ef_three_ready_no.Text.ToString().Trim()=="")
 				MessageBox.Show("请输入需要查询的结齐单号","提示");
+			else if(this.efGrid2.EFChoiceCount==0)
+				EFMsgInfo="请选择你要分配的票据信息！";
 			else
-			{	if(this.efGrid2.EFChoiceCount==0)
-					EFMsgInfo="请选择你要分配的票据信息！";
+			{
 				EI.EIInfo inf=new EI.EIInfo();
 				inf.SetColName(1,"three_ready_no");
 				inf.SetColVal(1,"three_ready_no",ef_three_ready_no.Text.ToString().Trim());
@@ -1126,7 +1129,7 @@ namespace FI
 
 		private void FormFISS24_EF_PRE_DO_F5(object sender, EF.EF_Args e)
 		{
-			if(this.datastatus!=2)
+			if(this.datastatus!=2||this.efGrid3.EFUserRows==0)
 			{
 				EFMsgInfo="请查询分配记录后在进行票据分配回退！";
 			}
@@ -1332,7 +1335,7 @@ namespace FI
 		private void efGrid1_CellButtonClick(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
 			this.efTabControl2.SelectedIndex=1;
-			this.ef_three_ready_no.Text=this.efGrid1[this.efGrid1.RowSel,"three_ready_no"].ToString();
+			this.ef_three_ready_no.Text=Convert.ToString(this.efGrid1[this.efGrid1.RowSel,"three_ready_no"]);
 			query_data();
 		}
 

@@ -95,6 +95,39 @@ namespace FI.Tests
 
 			Assert.StartsWith("票据分配成功！", form.EFMsgInfo);
 			Assert.Equal("300", TestKit.Scalar("select round(sum(paper_apport_amt)) from tfisa02 where three_ready_no = 'K24S0001' and receipt_code = 'K24R1'"));
+
+			int r2 = TestKit.RowOf(receipts, "receipt_code", "K24R2");
+			receipts.Select(r2, receipts.Cols["amount"].Index);
+			TestKit.Press(form, "F3");
+			receipts[r2, "amount"] = "200";
+			TestKit.Press(form, "确认");
+			Assert.Equal("300", TestKit.Scalar("select round(sum(paper_apport_amt)) from tfisa02 where three_ready_no = 'K24S0001' and receipt_code = 'K24R1'"));
+			Assert.Equal("600", TestKit.Scalar("select round(sum(paper_apport_amt)) from tfisa02 where three_ready_no = 'K24S0001' and receipt_code = 'K24R2'"));
+			form.Close();
+		}
+
+		[Fact]
+		public void F3AndF5WithNothingToChooseAreRefused()
+		{
+			string asked = null;
+			TestKit.WhenMessageBox("OK", t => asked = t);
+			EFForm form = TestKit.Start("FISS24");
+			EFGrid slips = TestKit.Find<EFGrid>(form, "efGrid1");
+			TestKit.CellButton(slips, 1, slips.Cols["three_ready_no"].Index);
+			Assert.NotNull(asked);
+			form.Close();
+
+			form = StartAndQuery();
+			TestKit.Sql("update tfiss01 set settle_user_code = 'K24V' where three_ready_no = 'K24S0002'");
+			slips = TestKit.Find<EFGrid>(form, "efGrid1");
+			TestKit.CellButton(slips, 2, slips.Cols["three_ready_no"].Index);
+			TestKit.Press(form, "F3");
+			Assert.Equal("没有你要分配的票据，请查询确认要分配的票据信息！", form.EFMsgInfo);
+			TestKit.Press(form, "确认");
+			Assert.Equal("请选择你要分配的票据信息！", form.EFMsgInfo);
+			TestKit.Key(form, "F4");
+			TestKit.Press(form, "F5");
+			Assert.Equal("请查询分配记录后在进行票据分配回退！", form.EFMsgInfo);
 			form.Close();
 		}
 
