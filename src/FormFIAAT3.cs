@@ -281,6 +281,7 @@ namespace FI
 
 		private void efTree1_DoubleClick(object sender, System.EventArgs e)
 		{
+			if (efTree1.SelectedNode == null) return;
 			i5 = efGrid5.RowSel;
 			char c = '/';
 			String acc = efTree1.SelectedNode.Text;

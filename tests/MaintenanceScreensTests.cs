@@ -229,6 +229,24 @@ namespace FI.Tests
 		}
 
 		[Fact]
+		public void AccountTitleTreeOfAGroupWithoutAccountsTakesNothing()
+		{
+			using (EFForm form = Seeded())
+			{
+				Sql("delete from tfiaa02 where company_code = 'I4COMPAN'");
+				Press(form, "F3");
+				EFGrid grid = Maintenance.Grid(form);
+				WhenOpen<FormFIAAT3>(d =>
+				{
+					typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<TreeView>(d, "efTree1"), new object[] { System.EventArgs.Empty });
+					d.Close();
+				});
+				CellButton(grid, 1, "account_title_code");
+				Assert.Equal("", System.Convert.ToString(grid[1, "account_title_code"]));
+			}
+		}
+
+		[Fact]
 		public void IdCodeTypeWithoutACodeKeepsItsPlace()
 		{
 			using (EFForm form = Seeded())
