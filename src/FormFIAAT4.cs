@@ -27,9 +27,8 @@ namespace FI
         /// </summary>
         int row1;
         /// <summary>
-        /// These five values are static, so they are shared by every instance of this form and
-        /// persist after it closes. GetIdCode only overwrites them and never clears them, so a
-        /// value from an earlier account can still filter the lookups of a later one.
+        /// These five values are static, so they are shared by every instance of this form. Load
+        /// empties them, so a value from an earlier account does not filter the lookups of a later one.
         /// </summary>
         static string v_bank_id;
         static string v_bank_account_id;
@@ -73,6 +72,11 @@ namespace FI
             EF_Args.common_parameter_5 = "";
             EF_Args.common_parameter_6 = "";
             EF_Args.common_parameter_8 = "";
+            v_bank_id = "";
+            v_bank_account_id = "";
+            v_cost_center = "";
+            v_account_attach_code = "";
+            v_project_no = "";
 
             string s_company_code;
             string s_account_group;
@@ -375,8 +379,8 @@ namespace FI
 
         /// <summary>
         /// Scans every efGrid1 row and copies the chosen code of the known types into the static
-        /// filters. "***" marks a type that is turned off, so it is skipped and the earlier value
-        /// is kept. Rows with a null type are also skipped.
+        /// filters. "***" marks a type that is turned off, so it is skipped and the value stays as
+        /// it was. Rows with a null type are also skipped.
         /// </summary>
         private void GetIdCode()
         {
@@ -497,9 +501,9 @@ namespace FI
             {
                 if (EF_Args.common_parameter_7 == "1")
                 {
-                    id_code_type.Append(efGrid1[i, "id_code_type"].ToString().Trim());
+                    id_code_type.Append(Convert.ToString(efGrid1[i, "id_code_type"]).Trim());
                     id_code_type.Append(" ");
-                    id_code_type_desc.Append(efGrid1[i, "id_code_type_desc"].ToString().Trim());
+                    id_code_type_desc.Append(Convert.ToString(efGrid1[i, "id_code_type_desc"]).Trim());
                     id_code_type_desc.Append(" ");
                     if (efGrid1.GetDataDisplay(i, "id_code") != "")
                         id_code.Append(efGrid1[i, "id_code"].ToString().Trim());
@@ -514,9 +518,9 @@ namespace FI
                 }
                 if (EF_Args.common_parameter_7 == "2")
                 {
-                    id_code_type.Append(efGrid1[i, "re_code_type"].ToString().Trim());
+                    id_code_type.Append(Convert.ToString(efGrid1[i, "re_code_type"]).Trim());
                     id_code_type.Append(" ");
-                    id_code_type_desc.Append(efGrid1[i, "re_code_type_desc"].ToString().Trim());
+                    id_code_type_desc.Append(Convert.ToString(efGrid1[i, "re_code_type_desc"]).Trim());
                     id_code_type_desc.Append(" ");
                     // In re-code mode, a row with no re code still adds a placeholder space, which
                     // keeps the tokens lined up by row. Note that Trim later removes the
@@ -610,23 +614,11 @@ namespace FI
         /// </summary>
         private void show_code()
         {
-            if (efGrid1.EFUserRows == 0)
+            if (efGrid1.EFUserRows == 0 || efGrid1[efGrid1.RowSel, "check_sign"] == null)
                 return;
             // Remember the row now, because efGrid2 and efGrid3 double-clicks write back to row1
             // after the selection may have moved.
             row1 = efGrid1.RowSel;
-            if (efGrid1[efGrid1.RowSel, "id_code_type"] != null)
-            {
-                // These slots are overwritten here to pass the current type to the picker forms.
-                // The confirm button sets them again before the form closes.
-                EF_Args.common_parameter_1 = efGrid1[efGrid1.RowSel, "id_code_type"].ToString().Trim();
-                EF_Args.common_parameter_2 = efGrid1[efGrid1.RowSel, "id_code_type_desc"].ToString().Trim();
-            }
-            if (efGrid1[efGrid1.RowSel, "re_code_type"] != null)
-            {
-                EF_Args.common_parameter_3 = efGrid1[efGrid1.RowSel, "re_code_type"].ToString().Trim();
-                EF_Args.common_parameter_4 = efGrid1[efGrid1.RowSel, "re_code_type_desc"].ToString().Trim();
-            }
             string s_id_code_type, s_company_code, s_account_group, s_sql;
             string sql6;
             string s;
@@ -646,6 +638,7 @@ namespace FI
                     case "HKH":
                         if (efGrid1[row1, "check_sign"].ToString().Trim() == "Y")
                         {
+                            EF_Args.common_parameter_8 = "";
                             FormFIAAT5 frm = new FormFIAAT5();
                             frm.ShowDialog(this);
                             // The picker forms return their choice in common_parameter_5 and 6. An
@@ -669,7 +662,7 @@ namespace FI
                         if (efGrid1[row1, "check_sign"].ToString().Trim() == "Y")
                         {
                             // common_parameter_8 tells FormFIAAT6 and FormFIAAT5 which kind of
-                            // list to show: "1" for HGC, "2" for HHT, and "ID" for HYG.
+                            // list to show: "1" for HGC, "2" for HHT, "ID" for HYG and empty for HKH.
                             EF_Args.common_parameter_8 = "1";
                             FormFIAAT6 frm = new FormFIAAT6();
                             frm.ShowDialog(this);
@@ -945,9 +938,16 @@ namespace FI
                         efGrid1[efGrid1.RowSel, "re_code_desc"] = "单据号";
                         break;
                     default:
-                        // The default re-code lookup ignores check_sign and does not filter by
-                        // account group. Note that there is no space before "and" in the string,
-                        // so the text relies on the closing quote ending the literal.
+                        // The default re-code lookup does not filter by account group. Note that
+                        // there is no space before "and" in the string, so the text relies on the
+                        // closing quote ending the literal.
+                        if (efGrid1[row1, "check_sign"].ToString().Trim() != "Y")
+                        {
+                            efGrid1[row1, "re_code"] = "***";
+                            efGrid1[row1, "re_code_desc"] = "***";
+                            efGrid1[row1, "check_option"] = true;
+                            break;
+                        }
                         s_sql = "select re_code,re_code_desc from tfiaa09 where can_oper_company_code =  '" + QuoteSql(s_company_code) + "'"
                               + "and re_code_type = '" + QuoteSql(s) + "' order by re_code";
                         inOutBlock = ExecQuery(s_sql);

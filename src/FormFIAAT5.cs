@@ -350,6 +350,7 @@ namespace FI
 
 		private void FormFIANT3_Load(object sender, System.EventArgs e)
 		{
+			EF.EF_Args.common_parameter_5 = "";
 			if (EF.EF_Args.common_parameter_8 == "ID")
 			{
 				ef_employee.Checked = true;

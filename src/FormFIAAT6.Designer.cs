@@ -291,6 +291,7 @@ namespace FI
 
         private void FormFIAAT6_Load(object sender, System.EventArgs e)
         {
+            EF.EF_Args.common_parameter_5 = "";
             if (EF.EF_Args.common_parameter_8 == "1")
             {
                 this.efGrid1.Cols["project_no"].Visible = true;

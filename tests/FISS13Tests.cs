@@ -227,6 +227,91 @@ namespace FI.Tests
 			form.Close();
 		}
 
+		[Fact]
+		public void TypePickersBeforeAnAccountTitleConfirmNothing()
+		{
+			EFForm form = Open();
+			EFGrid g = Grid(form);
+			TestKit.Press(form, "F3");
+			int row = g.Rows.Count - 1;
+			EF_Args.common_parameter_9 = "";	// as at the program's start, before any 会计科目 was picked
+			TestKit.WhenOpen<FormFIAAT4>(f =>
+			{
+				TestKit.Choose(Grid(f), 1, "id_code_type", "OnClick");
+				TestKit.Press(f, "efButton1");
+			});
+			TestKit.CellButton(g, row, g.Cols["id_code_type"].Index);
+			TestKit.WhenOpen<FormFIAAT4>(f => TestKit.Press(f, "efButton1"));
+			TestKit.CellButton(g, row, g.Cols["re_code_type"].Index);
+			Assert.Equal("", Convert.ToString(g[row, "id_code_type"]) + Convert.ToString(g[row, "re_code_type"]));
+			form.Close();
+		}
+
+		[Fact]
+		public void IdCodeTypeClicksOpenTheirOwnListAndCloseLeavesTheRow()
+		{
+			Seed();
+			TestKit.Sql("delete from tfiaa05 where account_group = 'T3AG';\n" +
+				"insert into tfiaa05 (company_code, account_group, account_title_code, deal_seq, id_code_type, id_code_type_desc, check_sign) values ('BSTBAAAA', 'T3AG', 'T3112201', 1, 'HKH', '客户', 'Y'), ('BSTBAAAA', 'T3AG', 'T3112201', 2, 'HYG', '员工', 'Y');\n" +
+				"delete from tsosu01 where user_code like 'T3U%';\n" +
+				"insert into tsosu01 (user_code, user_cname, user_simple_code) values ('T3U02', '北京客户', 'BJ')");
+			EFForm form = Open();
+			EFGrid g = Grid(form);
+			int row = NewRowWithTitle(form);
+			bool customers = false;
+			string codes = null;
+			TestKit.WhenOpen<FormFIAAT4>(f =>
+			{
+				EFGrid types = Grid(f);
+				Pick<FormFIAAT5>(types, "HYG", p => p.Close());
+				Pick<FormFIAAT5>(types, "HKH", p => { customers = TestKit.Find<RadioButton>(p, "ef_user").Checked; TestKit.Find<EFTextBox>(p, "efTextBox1").Text = "T3U02"; TestKit.Choose(Grid(p), 1, "user_code"); p.Close(); });
+				Pick<FormFIAAT5>(types, "HYG", p => p.Close());
+				codes = Convert.ToString(types[1, "id_code"]) + "|" + Convert.ToString(types[2, "id_code"]);
+				TestKit.Press(f, "efButton2");
+			});
+			TestKit.CellButton(g, row, g.Cols["id_code_type"].Index);
+			Assert.True(customers);
+			Assert.Equal("T3U02|", codes);
+			Assert.Equal("", Convert.ToString(g[row, "id_code_type"]));
+			form.Close();
+		}
+
+		[Fact]
+		public void IdCodeListsAreNotFilteredByAnEarlierAccountsChoice()
+		{
+			Seed();
+			TestKit.Sql("delete from tfiaa05 where account_group = 'T3AG';\n" +
+				"insert into tfiaa05 (company_code, account_group, account_title_code, deal_seq, id_code_type, id_code_type_desc, check_sign) values ('BSTBAAAA', 'T3AG', 'T3112201', 1, 'HZR', '责任中心', 'Y'), ('BSTBAAAA', 'T3AG', 'T3112201', 2, 'HDT', '部门', 'Y'), ('BSTBAAAA', 'T3AG', 'T36001', 1, 'HZR', '责任中心', 'Y'), ('BSTBAAAA', 'T3AG', 'T36001', 2, 'HDT', '部门', 'Y');\n" +
+				"delete from tacact6 where account_group = 'T3AG';\n" +
+				"insert into tacact6 (company_code, account_group, cost_center, cost_center_cname) values ('BSTBAAAA', 'T3AG', 'T3RVC1', '一号中心');\n" +
+				"delete from tacamt3 where account_group = 'T3AG';\n" +
+				"insert into tacamt3 values ('BSTBAAAA', 'T3AG', 'T3RVC1', 'T3D1', '一号部门'), ('BSTBAAAA', 'T3AG', 'T3RVC2', 'T3D2', '二号部门')");
+			EFForm form = Open();
+			EFGrid g = Grid(form);
+			int row = NewRowWithTitle(form);
+			TestKit.WhenOpen<FormFIAAT4>(f =>
+			{
+				TestKit.Choose(Grid(f), 1, "id_code_type", "OnClick");
+				TestKit.Choose(Grid(f, "efGrid2"), 1, "id_code");
+				TestKit.Choose(Grid(f), 2, "id_code_type", "OnClick");
+				TestKit.Press(f, "efButton1");
+			});
+			TestKit.CellButton(g, row, g.Cols["id_code_type"].Index);
+			TestKit.WhenOpen<FormFIAAT3>(f => TestKit.Choose(Grid(f, "efGrid5"), TestKit.RowOf(Grid(f, "efGrid5"), "account_title_code", "T36001"), "account_title_code"));
+			TestKit.CellButton(g, row, g.Cols["account_title_code"].Index);
+			int listed = -1;
+			TestKit.WhenOpen<FormFIAAT4>(f =>
+			{
+				TestKit.Choose(Grid(f), 2, "id_code_type", "OnClick");
+				listed = Grid(f, "efGrid2").EFUserRows;
+				TestKit.Press(f, "efButton2");
+			});
+			TestKit.CellButton(g, row, g.Cols["id_code_type"].Index);
+			Assert.Equal("HZR HDT", g[row, "id_code_type"]);
+			Assert.Equal(2, listed);
+			form.Close();
+		}
+
 		/// <summary>clicks the type's row in FormFIAAT4, which opens picker form T</summary>
 		static void Pick<T>(EFGrid types, string type, Action<T> act) where T : Form
 		{
@@ -239,9 +324,9 @@ namespace FI.Tests
 		{
 			Seed();
 			TestKit.Sql("delete from tfiaa08 where account_group = 'T3AG';\n" +
-				"insert into tfiaa08 (company_code, account_group, account_title_code, deal_seq, re_code_type, re_code_type_desc, check_sign) values ('BSTBAAAA', 'T3AG', 'T3112201', 1, 'CXL', '类别', 'Y'), ('BSTBAAAA', 'T3AG', 'T3112201', 2, 'T3R', '参号三', 'Y');\n" +
-				"delete from tfiaa09 where re_code_type = 'T3R';\n" +
-				"insert into tfiaa09 (can_oper_company_code, re_code_type, re_code, re_code_desc) values ('BSTBAAAA', 'T3R', 'R01', '参号一'), ('BSTBAAAA', 'T3R', 'R02', '参号二')");
+				"insert into tfiaa08 (company_code, account_group, account_title_code, deal_seq, re_code_type, re_code_type_desc, check_sign) values ('BSTBAAAA', 'T3AG', 'T3112201', 1, 'CXL', '类别', 'Y'), ('BSTBAAAA', 'T3AG', 'T3112201', 2, 'T3R', '参号三', 'Y'), ('BSTBAAAA', 'T3AG', 'T3112201', 3, 'T3Q', '停用参号', 'N');\n" +
+				"delete from tfiaa09 where re_code_type in ('T3R', 'T3Q');\n" +
+				"insert into tfiaa09 (can_oper_company_code, re_code_type, re_code, re_code_desc) values ('BSTBAAAA', 'T3R', 'R01', '参号一'), ('BSTBAAAA', 'T3R', 'R02', '参号二'), ('BSTBAAAA', 'T3Q', 'Q01', '停用一')");
 			EFForm form = Open();
 			EFGrid g = Grid(form);
 			int row = NewRowWithTitle(form);
@@ -252,13 +337,15 @@ namespace FI.Tests
 				TestKit.Choose(codes, TestKit.RowOf(codes, "re_code", "T3X"), "re_code");
 				TestKit.Choose(types, TestKit.RowOf(types, "re_code_type", "T3R"), "re_code_type", "OnClick");
 				TestKit.Choose(codes, TestKit.RowOf(codes, "re_code", "R02"), "re_code");
+				TestKit.Choose(types, TestKit.RowOf(types, "re_code_type", "T3Q"), "re_code_type", "OnClick");
+				TestKit.Choose(codes, 1, "re_code");
 				TestKit.Press(f, "efButton1");
 			});
 			TestKit.CellButton(g, row, g.Cols["re_code_type"].Index);
-			Assert.Equal("CXL T3R", g[row, "re_code_type"]);
-			Assert.Equal("类别 参号三", g[row, "re_code_type_desc"]);
-			Assert.Equal("T3X R02", g[row, "RE_CODE"]);
-			Assert.Equal("三位类别 参号二", Convert.ToString(g[row, "RE_CODE_DESC"]).Trim());
+			Assert.Equal("CXL T3R T3Q", g[row, "re_code_type"]);
+			Assert.Equal("类别 参号三 停用参号", g[row, "re_code_type_desc"]);
+			Assert.Equal("T3X R02 ***", g[row, "RE_CODE"]);
+			Assert.Equal("三位类别 参号二 ***", Convert.ToString(g[row, "RE_CODE_DESC"]).Trim());
 			form.Close();
 		}
 	}
