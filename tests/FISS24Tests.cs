@@ -38,6 +38,12 @@ namespace FI.Tests
 			return form;
 		}
 
+		/// <summary>what slip K24S0001 has allocated from the receipt</summary>
+		static string Allocated(string receipt)
+		{
+			return TestKit.Scalar("select round(sum(paper_apport_amt)) from tfisa02 where three_ready_no = 'K24S0001' and receipt_code = @p0", receipt);
+		}
+
 		[Fact]
 		public void AnotherCompanyDropsTheGroup()
 		{
@@ -94,15 +100,15 @@ namespace FI.Tests
 			TestKit.Press(form, "确认");
 
 			Assert.StartsWith("票据分配成功！", form.EFMsgInfo);
-			Assert.Equal("300", TestKit.Scalar("select round(sum(paper_apport_amt)) from tfisa02 where three_ready_no = 'K24S0001' and receipt_code = 'K24R1'"));
+			Assert.Equal("300", Allocated("K24R1"));
 
 			int r2 = TestKit.RowOf(receipts, "receipt_code", "K24R2");
 			receipts.Select(r2, receipts.Cols["amount"].Index);
 			TestKit.Press(form, "F3");
 			receipts[r2, "amount"] = "200";
 			TestKit.Press(form, "确认");
-			Assert.Equal("300", TestKit.Scalar("select round(sum(paper_apport_amt)) from tfisa02 where three_ready_no = 'K24S0001' and receipt_code = 'K24R1'"));
-			Assert.Equal("600", TestKit.Scalar("select round(sum(paper_apport_amt)) from tfisa02 where three_ready_no = 'K24S0001' and receipt_code = 'K24R2'"));
+			Assert.Equal("300", Allocated("K24R1"));
+			Assert.Equal("600", Allocated("K24R2"));
 			form.Close();
 		}
 
