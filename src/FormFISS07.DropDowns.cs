@@ -350,7 +350,7 @@ namespace FI
             else
             {
                 EIInfo outInfo;
-                String select = "select prod_code,prod_cname from tfiss09 ";
+                String select = "select prod_code,prod_cname,account_title_code,account_title_cname from tfiss15 ";
                 String where = "where trim(substr(prod_code,2,1)) is null ";
                 String where2 = "and company_code =  '" + ef_company_code_1.Text.ToString().Trim().Replace("'", "''") + "' ";
                 String where3 = "and account_group =  '" + ef_account_group_1.Text.ToString().Trim().Replace("'", "''") + "' ";

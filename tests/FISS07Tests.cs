@@ -29,6 +29,8 @@ namespace FI.Tests
 				"('SO46', '61', '吨'), ('QM01', '6', '六大类'), ('QM02', '6A', '六号品种');\n" +
 				"delete from tfiss09 where account_group = 'I6AG';\n" +
 				"insert into tfiss09 (company_code, account_group, prod_code, prod_cname) values ('BSTBAAAA', 'I6AG', 'Z', '价外补差');\n" +
+				"delete from tfiss15 where account_group = 'I6AG';\n" +
+				"insert into tfiss15 (company_code, account_group, prod_code, prod_cname, account_title_code, account_title_cname) values ('BSTBAAAA', 'I6AG', 'Z', '价外补差', '660101', '销售费用');\n" +
 				"delete from tacait1 where product_code = 'I6P1';\n" +
 				"insert into tacait1 (company_code, account_group, year, product_code, product_code_cname) values ('BSTBAAAA', 'I6AG', to_char(sysdate, 'YYYY'), 'I6P1', '正品');\n" +
 				"delete from tfisa0b where account_group = 'I6AG';\n" +
@@ -144,7 +146,7 @@ namespace FI.Tests
 				string no = Text(form, "ef_three_ready_no_1");
 				Assert.StartsWith("JW", no);
 				Assert.Equal("I6U1|I6O001|I6C01|I61|Z|5.000|吨|56.50|I6P1", Row(no));
-				Assert.Equal("6", Scalar("select prod_class_code from tfiss01 where three_ready_no = @p0", no));
+				Assert.Equal("6|660101", Scalar("select concat(prod_class_code, '|', account_title_code_dr) from tfiss01 where three_ready_no = @p0", no));
 			}
 		}
 
