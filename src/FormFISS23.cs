@@ -449,8 +449,8 @@ namespace FI
 			now_page=1;
 			// Without resetting the rows, a second query would append to the previous result.
 			efGrid1.EFUserRows=0;//修改结果集为0，不然查询第二次的时候会追加数据
-			// The query runs off the calling thread, and ShowDialog blocks here until Thread_DO
-			// closes the progress dialog.
+			// Thread_DO waits until the progress dialog is up and then has the query run on this
+			// thread; ShowDialog blocks here until the query closes the dialog.
 			Thread t2 = new Thread(new ThreadStart(Thread_DO));
 			t2.Start();
 			fb.ShowDialog();
@@ -461,12 +461,23 @@ namespace FI
 		/// </summary>
 		private void Thread_DO()
 		{
-			query_total(now_page);
-			f_efGrid1_Subtotal();
 			// Closing the dialog before ShowDialog has shown it disposes it, so wait until it is up.
 			while(!fb.Visible) Thread.Sleep(10);
-			fb.Close();
-			fb.progressBar1.Value=0;
+			// The boxes, the grid and the dialog belong to the form's thread, so the query runs there,
+			// and the dialog closes even when the query throws.
+			this.BeginInvoke(new MethodInvoker(delegate
+			{
+				try
+				{
+					query_total(now_page);
+					f_efGrid1_Subtotal();
+				}
+				finally
+				{
+					fb.Close();
+					fb.progressBar1.Value=0;
+				}
+			}));
 		}
 
 		/// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using EF;
 using Xunit;
 
@@ -20,7 +21,14 @@ namespace FI.Tests
 			EFForm form = TestKit.Start("FISS23");
 			TestKit.Pick(1);
 			TestKit.DropDown(TestKit.Find<EFComboBox>(form, "ef_company_code"));
-			TestKit.Key(form, "F2");
+			// as under a debugger, a control used from another thread than its own throws; a progress
+			// window still up after 10 s is closed, so a query that fails to close it fails the test
+			Control.CheckForIllegalCrossThreadCalls = true;
+			Timer stuck = new Timer { Interval = 10000 };
+			stuck.Tick += delegate { stuck.Dispose(); foreach (Form f in Application.OpenForms.OfType<FormProgressBar>().ToList()) f.Close(); };
+			stuck.Start();
+			try { TestKit.Key(form, "F2"); }
+			finally { stuck.Dispose(); Control.CheckForIllegalCrossThreadCalls = false; }
 			return form;
 		}
 
