@@ -661,10 +661,11 @@ namespace FI
 			// column drag) would sort old subtotal rows as data and nest new totals on top of
 			// them.
 			this.efGrid1.Subtotal(AggregateEnum.Clear);
-			// Sorts on the eight columns right after settle_amt, so equal grouping keys sit next
+			// Sorts on the nine columns right after settle_amt (company_code up to sg_sign, the
+			// columns the subtotals group on), so equal grouping keys sit next
 			// to each other. Subtotal only groups adjacent rows, so without this sort the same
 			// area or product would get several subtotal rows.
-			this.efGrid1.Sort(SortFlags.Ascending, this.efGrid1.Cols["settle_amt"].Index+1, this.efGrid1.Cols["settle_amt"].Index+8);
+			this.efGrid1.Sort(SortFlags.Ascending, this.efGrid1.Cols["settle_amt"].Index+1, this.efGrid1.Cols["settle_amt"].Index+9);
 			// The tree outline is drawn in the "group" column, which holds the subtotal captions.
 			this.efGrid1.Tree.Column = this.efGrid1.Cols["group"].Index;
 
